@@ -1,0 +1,6 @@
+namespace MeasureApp.PcDmis
+{
+	public partial class CreateRoutineModule
+	{
+	}
+}

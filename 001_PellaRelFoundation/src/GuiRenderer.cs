@@ -133,7 +133,7 @@ public class GuiRenderer : global::System.IDisposable {
   private global::System.Boolean SwigDirectorMethodInitialize(global::System.IntPtr jarg1) {
     // The viewer belongs to the native side, so it is wrapped without ownership. A zero pointer
     // becomes null.
-    PellaRel.Foundation.Viewer pVewer = (jarg1 == global::System.IntPtr.Zero) ? null : new PellaRel.Foundation.Viewer(jarg1, false);
+    global::PellaRel.Foundation.Viewer pVewer = (jarg1 == global::System.IntPtr.Zero) ? null : new global::PellaRel.Foundation.Viewer(jarg1, false);
     return Initialize(pVewer);
   }
 
@@ -142,22 +142,22 @@ public class GuiRenderer : global::System.IDisposable {
   }
 
   private void SwigDirectorMethodDrawGUI(global::System.IntPtr jarg1) {
-    PellaRel.Foundation.Viewer viewer = (jarg1 == global::System.IntPtr.Zero) ? null : new PellaRel.Foundation.Viewer(jarg1, false);
+    global::PellaRel.Foundation.Viewer viewer = (jarg1 == global::System.IntPtr.Zero) ? null : new global::PellaRel.Foundation.Viewer(jarg1, false);
     DrawGUI(viewer);
   }
 
   private void SwigDirectorMethodOnTimer(global::System.IntPtr jarg1, float jarg2) {
-    PellaRel.Foundation.Viewer pViewer = (jarg1 == global::System.IntPtr.Zero) ? null : new PellaRel.Foundation.Viewer(jarg1, false);
+    global::PellaRel.Foundation.Viewer pViewer = (jarg1 == global::System.IntPtr.Zero) ? null : new global::PellaRel.Foundation.Viewer(jarg1, false);
     OnTimer(pViewer, jarg2);
   }
 
   private void SwigDirectorMethodOnPostDraw(global::System.IntPtr jarg1, float jarg2) {
-    PellaRel.Foundation.Viewer pViewer = (jarg1 == global::System.IntPtr.Zero) ? null : new PellaRel.Foundation.Viewer(jarg1, false);
+    global::PellaRel.Foundation.Viewer pViewer = (jarg1 == global::System.IntPtr.Zero) ? null : new global::PellaRel.Foundation.Viewer(jarg1, false);
     OnPostDraw(pViewer, jarg2);
   }
 
   private void SwigDirectorMethodOnDrawUI(global::System.IntPtr jarg1) {
-    PellaRel.Foundation.Viewer viewer = (jarg1 == global::System.IntPtr.Zero) ? null : new PellaRel.Foundation.Viewer(jarg1, false);
+    global::PellaRel.Foundation.Viewer viewer = (jarg1 == global::System.IntPtr.Zero) ? null : new global::PellaRel.Foundation.Viewer(jarg1, false);
     OnDrawUI(viewer);
   }
 

@@ -30,7 +30,7 @@ namespace NeptuneLib
         /// and a null string reaches the host as a null BSTR.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(5)]
-        void StringCmd([In] int lCmdType, [In, MarshalAs(UnmanagedType.BStr)] string strCmd, [MarshalAs(UnmanagedType.BStr)] out string pCmdRet);
+        void StringCmd([In] int lCmdType, [In, MarshalAs(UnmanagedType.BStr)] string strCmd, [MarshalAs(UnmanagedType.BStr)] ref string pCmdRet);
     }
 
     /// <summary>
@@ -66,17 +66,17 @@ namespace NeptuneLib
     public interface _IKNeptuneRotaryEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
-        void Home(out int lpRetValue);
+        void Home(ref int lpRetValue);
 
         /// <summary>
         /// The out lpRetValue is the only status the host receives for the move. An exception
         /// thrown in the handler becomes a failed HRESULT from Invoke instead.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
-        void MoveTo([In] double dPos, [In] double dSpeed, [In] int nDirection, out int lpRetValue);
+        void MoveTo([In] double dPos, [In] double dSpeed, [In] int nDirection, ref int lpRetValue);
 
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void GetCurPosition(out double dPos, out int lpRetValue);
+        void GetCurPosition(ref double dPos, ref int lpRetValue);
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void FinishDirver(int iStatus);
 

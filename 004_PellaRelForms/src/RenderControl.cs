@@ -111,7 +111,7 @@ namespace PellaRel.Forms
             // create a simple material to display valid faces
             // sys.double.face  is a system material template built in the PellaRel Rendering Engine
             mFaceMaterialT = MaterialManager.Instance().CreateTemplateByName("sys.double.face", "phong");
-            mFaceMaterialT.SetFaceSide(EnumFaceSide.FACE_DOUBLE);
+            mFaceMaterialT.SetFaceSide(EnumFaceSide.DoubleSide);
 
 	        mLineMaterialT = MaterialManager.Instance().CreateTemplateByName("sys.line.dashed", "dashed");
 		
@@ -363,12 +363,12 @@ namespace PellaRel.Forms
             var alpha = 0.0f;
             var type = shape.GetShapeType();
             // a compound without faces is shown as edges
-            if (type == EnumTopoShapeType.SHAPE_COMPOUND && shape.GetChildren(EnumTopoShapeType.SHAPE_FACE).Count == 0)
-                type = EnumTopoShapeType.SHAPE_EDGE;
+            if (type == EnumTopoShapeType.Topo_COMPOUND && shape.GetChildren(EnumTopoShapeType.Topo_FACE).Count == 0)
+                type = EnumTopoShapeType.Topo_EDGE;
 
 
             // edges and wires use the line material
-            if (type == EnumTopoShapeType.SHAPE_EDGE || type == EnumTopoShapeType.SHAPE_WIRE)
+            if (type == EnumTopoShapeType.Topo_EDGE || type == EnumTopoShapeType.Topo_WIRE)
             {
                 // -1 makes GetMaterial choose the line template. Edge and wire nodes get their
                 // material in the second slot of Create; face shapes get it in the first.
@@ -394,32 +394,32 @@ namespace PellaRel.Forms
         public void SwitchProjectionType()
         {
             Camera cam = GetCamera();
-            if (cam.GetProjectionType() == EnumProjectionType.PROJECTION_PARALLEL)
-                cam.SetProjectionType(EnumProjectionType.PROJECTION_PERSPECTIVE);
+            if (cam.GetProjectionType() == EnumProjectionType.Orthographic)
+                cam.SetProjectionType(EnumProjectionType.Perspective);
             else
-                cam.SetProjectionType(EnumProjectionType.PROJECTION_PARALLEL);
+                cam.SetProjectionType(EnumProjectionType.Orthographic);
 
             // After the projection changes, the view is zoomed to fit all content again.
             _Viewer.ZoomToExtend();
-            _Viewer.GetContext().RequestUpdate(EnumUpdateFlags.RENDER_SCENE);
+            _Viewer.GetContext().RequestUpdate(EnumUpdateFlags.Scene);
         }
 
         public void UpdateWorld()
         {
             // Same request as RequestDraw(): a full update on the next frame.
-            RequestDraw(EnumUpdateFlags.UPDATE_ALL);
+            RequestDraw(EnumUpdateFlags.Scene | EnumUpdateFlags.Material | EnumUpdateFlags.Viewport | EnumUpdateFlags.Selection | EnumUpdateFlags.Scene2D);
         }
 
         public  void ForceUpdate()
         {
-            RequestDraw(EnumUpdateFlags.UPDATE_ALL);
+            RequestDraw(EnumUpdateFlags.Scene | EnumUpdateFlags.Material | EnumUpdateFlags.Viewport | EnumUpdateFlags.Selection | EnumUpdateFlags.Scene2D);
         }
 
 		// force to redraw during the time loop OnRenderingFrame()/OnTime()/Redraw().
         public void RequestDraw()
         {
             // Nothing is drawn here. The request is carried out by the next OnRenderingFrame.
-            _Viewer.GetContext().RequestUpdate(EnumUpdateFlags.UPDATE_ALL);
+            _Viewer.GetContext().RequestUpdate(EnumUpdateFlags.Scene | EnumUpdateFlags.Material | EnumUpdateFlags.Viewport | EnumUpdateFlags.Selection | EnumUpdateFlags.Scene2D);
         }
 
         public void RequestDraw(EnumUpdateFlags flag)
@@ -447,7 +447,7 @@ namespace PellaRel.Forms
             else
             {
                 m = MaterialManager.Instance().Create(key.ToString(), mFaceMaterialT);
-                m.SetFaceSide(EnumFaceSide.FACE_DOUBLE);
+                m.SetFaceSide(EnumFaceSide.DoubleSide);
                 m.SetUniform("diffuse", color); 
             }
 
@@ -485,7 +485,7 @@ namespace PellaRel.Forms
             // Only marks the scene for rendering. Drawing happens in the next OnRenderingFrame.
             if (_Viewer != null)
             {
-                _Viewer.GetContext().RequestUpdate(EnumUpdateFlags.RENDER_SCENE);
+                _Viewer.GetContext().RequestUpdate(EnumUpdateFlags.Scene);
             }
         }
 

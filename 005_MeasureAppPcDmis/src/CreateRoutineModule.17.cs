@@ -101,7 +101,7 @@ namespace MeasureApp.PcDmis
         /// <summary>
         /// 三坐标的测量点
         /// </summary>
-        private void AddPoint(PCDLRN.Application PcdmisApp, string EleName, string[] Expression)
+        private void AddPoint(PCDLRN.Application PcdmisApp, string EleName, params string[] Expression)
         {
             // Same three-command layout as the overload above, but here the Expression strings are
             // used as both the literal values and the bound expressions.

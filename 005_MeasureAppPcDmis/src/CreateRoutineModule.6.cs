@@ -532,7 +532,7 @@ namespace MeasureApp.PcDmis
             try
             {
                 CommonUtils.Tools.GearHelp.CalculateTwoPoints(gearData, ref theoLeft, ref theoRight, _units);
-                double tolerance = _units == CommonUtils.Enums.Units.MM ? 0.0007874015748031497d : NominalContactToleranceMm;
+                double tolerance = _units == CommonUtils.Enums.Units.MM ? NominalContactToleranceMm : 0.0007874015748031497d;
                 // Either pairing order is accepted, so GEARPOINT1/2 may match the left and right
                 // theoretical points in either order.
                 bool leftRight = IsSamePosition(gearPoint1, theoLeft, tolerance) && IsSamePosition(gearPoint2, theoRight, tolerance);

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace MeasureApp.PcDmis
 {
-	public class CreateRoutineModule
+	public partial class CreateRoutineModule
 	{
 		/// <summary>
 		/// Returns up to four clearance positions after the GEARPOINT2 command, each tagged "CLP"

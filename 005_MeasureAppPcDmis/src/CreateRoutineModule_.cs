@@ -12,6 +12,7 @@ using CommonUtils.LogViewer;
 using GearMaster.Services;
 using GearUtilities;
 using System.Windows;
+using Application = PCDLRN.Application;
 
 
 namespace MeasureApp.PcDmis

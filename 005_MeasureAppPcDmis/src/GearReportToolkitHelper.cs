@@ -24,7 +24,7 @@ namespace MeasureApp.PcDmis
         /// With onlyIfMissing, an existing report command is kept but left unmarked instead of
         /// adding a duplicate. Failures are logged, never thrown.
         /// </summary>
-        public static void Insert(PartProgram partProgram, bool onlyIfMissing)
+        public static void Insert(PartProgram partProgram, bool onlyIfMissing = false)
         {
             try
             {

@@ -9,7 +9,7 @@ using System.Linq;
 using System.Threading;
 using PCDLRN;
 using CommonUtils.LogViewer;
-using static CommonUtils.Enums;
+using CommonUtils.Enums;
 using System.Windows.Forms;
 
 namespace MeasureApp.PcDmis

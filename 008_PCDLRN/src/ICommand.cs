@@ -14,7 +14,7 @@ namespace PCDLRN
 	[global::System.Runtime.InteropServices.Guid("FCCF1AEB-FA24-11D1-94DC-0060084043B5")]
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 	[global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-	public interface ICommand
+	public partial interface ICommand
 	{
 		/// <summary>
 		/// Moves this command object to the following command in the program. The result reports
@@ -67,7 +67,7 @@ namespace PCDLRN
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[global::System.Runtime.InteropServices.DispId(28)]
-		bool SetExpression([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Expression, global::PCDLRN.ENUM_FIELD_TYPES FieldType, int TypeIndex);
+		bool SetExpression([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Expression, global::PCDLRN.ENUM_FIELD_TYPES FieldType, int TypeIndex = 0);
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[global::System.Runtime.InteropServices.DispId(29)]
@@ -97,7 +97,7 @@ namespace PCDLRN
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[global::System.Runtime.InteropServices.DispId(79)]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-		string GetText(global::PCDLRN.ENUM_FIELD_TYPES DataType, int TypeIndex);
+		string GetText(global::PCDLRN.ENUM_FIELD_TYPES DataType, int TypeIndex = 0);
 
 		/// <summary>
 		/// Returns false when the server rejects the value, so callers should check the result
@@ -105,7 +105,7 @@ namespace PCDLRN
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[global::System.Runtime.InteropServices.DispId(80)]
-		bool PutText([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string NewVal, global::PCDLRN.ENUM_FIELD_TYPES DataType, int TypeIndex);
+		bool PutText([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string NewVal, global::PCDLRN.ENUM_FIELD_TYPES DataType, int TypeIndex = 0);
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[global::System.Runtime.InteropServices.DispId(81)]
@@ -144,7 +144,7 @@ namespace PCDLRN
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[global::System.Runtime.InteropServices.DispId(86)]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-		string GetToggleString(global::PCDLRN.ENUM_FIELD_TYPES DataType, int TypeIndex);
+		string GetToggleString(global::PCDLRN.ENUM_FIELD_TYPES DataType, int TypeIndex = 0);
 
 		/// <summary>
 		/// SetSlaveArm, SetMasterArm and SetBothArms each report through their bool result whether
@@ -168,7 +168,7 @@ namespace PCDLRN
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[global::System.Runtime.InteropServices.DispId(93)]
-		bool SetToggleString(int ToggleIndex, global::PCDLRN.ENUM_FIELD_TYPES DataType, int TypeIndex);
+		bool SetToggleString(int ToggleIndex, global::PCDLRN.ENUM_FIELD_TYPES DataType, int TypeIndex = 0);
 
 		/// <summary>
 		/// Counterpart to SolveExpression on a separate DispId, with the same string-in,
@@ -202,17 +202,6 @@ namespace PCDLRN
 		[global::System.Runtime.InteropServices.DispId(101)]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		string CadPointerRemove(int index);
-
-		/// <summary>
-		/// The get_ prefix with SpecialName marks this as an indexed property getter. C# cannot
-		/// declare properties with parameters, so the getter is exposed as a method. The value
-		/// comes back as a VARIANT, so callers must inspect the runtime type of the object.
-		/// </summary>
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-		[global::System.Runtime.CompilerServices.SpecialName]
-		[global::System.Runtime.InteropServices.DispId(102)]
-		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
-		object get_GetFieldValue(global::PCDLRN.ENUM_FIELD_TYPES DataType, int TypeIndex);
 
 		/// <summary>
 		/// Indexed property getter. Use it to test whether (DataType, TypeIndex) addresses a field
@@ -255,7 +244,7 @@ namespace PCDLRN
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[global::System.Runtime.InteropServices.DispId(117)]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
-		object GetToolkitData([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string sToolkitKey);
+		dynamic GetToolkitData([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string sToolkitKey);
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[global::System.Runtime.InteropServices.DispId(118)]

@@ -9,7 +9,7 @@ namespace PCDLRN
     /// renumbered.
     /// </summary>
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("FCCF1ACA-FA24-11D1-94DC-0060084043B5"), TypeLibType(4096)]
-    public interface ITip
+    public partial interface ITip
     {
         [DispId(0x17), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void ResetMeasToTheo();

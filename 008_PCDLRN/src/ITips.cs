@@ -10,7 +10,7 @@ namespace PCDLRN
     /// indexer-style access from script clients lands there.
     /// </summary>
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("_Item"), Guid("FCCF1AC7-FA24-11D1-94DC-0060084043B5"), TypeLibType(0x1000)]
-    public interface ITips
+    public partial interface ITips
     {
         /// <summary>
         /// NameorNum is marshalled as a VARIANT, so either a name string or a number can be passed.

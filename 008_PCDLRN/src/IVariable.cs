@@ -8,7 +8,7 @@ namespace PCDLRN
     /// Dispatch interface for reading and writing array elements of a host variable.
     /// </summary>
     [ComImport, Guid("E25251FE-27E8-4D8B-8852-98C9538A6061"), TypeLibType(4096), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IVariable
+    public partial interface IVariable
     {
         /// <summary>
         /// Valid indexes run from GetArrayLowerBound to GetArrayUpperBound inclusive.

@@ -182,7 +182,7 @@ namespace PCDLRN
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComImport]
-	public interface IBasicScan
+	public partial interface IBasicScan
 	{
 		/// <summary>
 		/// bIn is an enum despite its boolean-style prefix, and it must stay an enum so it marshals

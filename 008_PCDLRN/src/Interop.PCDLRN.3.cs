@@ -11,7 +11,7 @@ namespace PCDLRN
 	/// which is why _Item is named as DefaultMember.
 	/// </summary>
 	[ComImport, Guid("FCCF1AE8-FA24-11D1-94DC-0060084043B5"), DefaultMember("_Item"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	public interface ICommands
+	public partial interface ICommands
 	{
 		/// <summary>
 		/// This returns a bool result through dispatch rather than throwing on a refused request,
@@ -29,7 +29,7 @@ namespace PCDLRN
 		/// </summary>
 		[DispId(8), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
-		Command Add([In] OBTYPE Type, [In] bool AutoPosition);
+		Command Add([In] OBTYPE Type, [In] bool AutoPosition = true);
 		/// <summary>
 		/// NameorNum is marshalled as a VARIANT, so a caller may pass either a command name as a
 		/// string or a number as an integer in the same parameter.
@@ -285,7 +285,7 @@ namespace PCDLRN
 		bool SetTruePosAxis([In] int index, [In] ENUM_DINFO_TP_AXES AXIS);
 	}
 	[ComImport, Guid("EB3ECBD4-0B76-11D2-94F0-0060084043B5"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	public interface IDimensionCmd
+	public partial interface IDimensionCmd
 	{
 		[DispId(36), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		void Evaluate();

@@ -11,7 +11,7 @@ namespace PCDLRN
     [System.Reflection.DefaultMember("_Item")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.Guid("FCCF1AEA-FA24-11D1-94DC-0060084043B5")]
-    public class CommandsClass : ICommands, PCDLRN.Commands
+    public partial class CommandsClass : ICommands, PCDLRN.Commands
     {
         /// <summary>
         /// PreserveSig stops the runtime from turning the native HRESULT into an exception. Failure

@@ -8,7 +8,7 @@ namespace PCDLRN
     /// and setter below.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("FCCF1ACC-FA24-11D1-94DC-0060084043B5")]
-    public class TipClass : ITip, Tip
+    public partial class TipClass : ITip, Tip
     {
         /// <summary>
         /// Gives the number of general parameters; read it before indexing with

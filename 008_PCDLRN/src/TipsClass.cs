@@ -8,7 +8,7 @@ namespace PCDLRN
     /// Coclass for the tip collection; _Item is the default member used by indexer-style access.
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate), DefaultMember("_Item"), ClassInterface(ClassInterfaceType.None), ComImport, Guid("FCCF1AC9-FA24-11D1-94DC-0060084043B5")]
-    public class TipsClass : ITips, Tips
+    public partial class TipsClass : ITips, Tips
     {
         /// <summary>
         /// NameorNum is marshalled as a VARIANT, so either a name string or a numeric index can be

@@ -5,7 +5,6 @@ namespace PCDLRN
     /// automation library's own ENUM_PLANE_TYPE by type equivalence, so both strings must stay
     /// exactly as they are.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("F2C7BF0E-12C4-42B8-9C8F-7AC91AACA7E5", "PCDLRN.ENUM_PLANE_TYPE")]
     public enum ENUM_PLANE_TYPE
     {
         /// <summary>
@@ -25,7 +24,6 @@ namespace PCDLRN
     /// Only the coordinate systems this tool uses are declared; the values are sparse, so never
     /// assume the range is contiguous or starts at zero.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("F2C7BF0E-12C4-42B8-9C8F-7AC91AACA7E5", "PCDLRN.FDATA_COORDSYS")]
     public enum FDATA_COORDSYS
     {
         /// <summary>
@@ -43,7 +41,6 @@ namespace PCDLRN
     /// Selects which data set a feature query returns; the numbers are the library's own and cannot
     /// be renumbered.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("F2C7BF0E-12C4-42B8-9C8F-7AC91AACA7E5", "PCDLRN.FDATA_DATASET")]
     public enum FDATA_DATASET
     {
         FDATA_THEO = 2,
@@ -60,7 +57,6 @@ namespace PCDLRN
     /// Chooses which form of hit data is read back; the values are passed through unchanged, so 12
     /// must stay 12 even though 2 to 11 are not declared here.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("F2C7BF0E-12C4-42B8-9C8F-7AC91AACA7E5", "PCDLRN.FHITDATA_TYPES")]
     public enum FHITDATA_TYPES
     {
         FHITDATA_CENTROID = 0,
@@ -72,11 +68,7 @@ namespace PCDLRN
     /// Late-bound dispatch interface for a basic scan command; every call goes through IDispatch by
     /// DispId, so the Guid and DispIds must match the library and member order does not matter.
     /// </summary>
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.Guid("6DD103A4-28C4-11D2-910D-00C04F796327")]
-    [System.Runtime.InteropServices.TypeIdentifier()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IBasicScan
+    public partial interface IBasicScan
     {
         /// <summary>
         /// DispId 2 is shared by the getter and setter; a mismatch between the property and
@@ -109,11 +101,7 @@ namespace PCDLRN
     /// Dispatch interface for one part program command; calls are routed by DispId, so a renamed
     /// member still works but a changed DispId breaks it.
     /// </summary>
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.Guid("FCCF1AEB-FA24-11D1-94DC-0060084043B5")]
-    [System.Runtime.InteropServices.TypeIdentifier()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface ICommand
+    public partial interface ICommand
     {
         /// <summary>
         /// DispId 0 is the default member, so the dispatch layer reads this value when the object
@@ -217,48 +205,6 @@ namespace PCDLRN
         }
 
         /// <summary>
-        /// PreserveSig keeps the COM return value as the result instead of turning a failing
-        /// HRESULT into an exception, so callers must check the returned bool themselves.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(22)]
-        bool Next();
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(24)]
-        void Remove();
-        /// <summary>
-        /// Item returns a Command rather than ICommand; both names must refer to the same embedded
-        /// dispatch interface for the call to bind.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(26)]
-        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        Command Item(int Num);
-        /// <summary>
-        /// FieldType and TypeIndex together address one field of the command; the same pair is used
-        /// by GetText, PutText, the toggle methods and the indexer.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(28)]
-        bool SetExpression([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Expression, ENUM_FIELD_TYPES FieldType, int TypeIndex);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(79)]
-        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
-        string GetText(ENUM_FIELD_TYPES DataType, int TypeIndex);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(80)]
-        bool PutText([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string NewVal, ENUM_FIELD_TYPES DataType, int TypeIndex);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(81)]
-        void ReDraw();
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(86)]
-        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
-        string GetToggleString(ENUM_FIELD_TYPES DataType, int TypeIndex);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(93)]
-        bool SetToggleString(int ToggleIndex, ENUM_FIELD_TYPES DataType, int TypeIndex);
-        /// <summary>
         /// IndexerName makes the indexer appear to COM as GetFieldValue; without it the default
         /// indexer name would not match the library member at DispId 102.
         /// </summary>
@@ -271,20 +217,6 @@ namespace PCDLRN
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
             get;
         }
-        /// <summary>
-        /// The value comes back as a VARIANT, so the caller must cast or convert it; the key string
-        /// selects which stored value is returned.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(117)]
-        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
-        object GetToolkitData([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sToolkitKey);
-        /// <summary>
-        /// Value is marshaled as a VARIANT, so it must be a type that COM can convert.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispIdAttribute(118)]
-        bool PutToolkitData([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Value, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sToolkitKey);
     }
 
     #region delegate PartProgramEvents_OnEndExecutionEventHandler
@@ -292,7 +224,6 @@ namespace PCDLRN
     /// Handler for the end-of-execution event; TerminationType arrives as a plain int, and the
     /// runtime binds this embedded delegate to the library's by the TypeIdentifier scope and name.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("F2C7BF0E-12C4-42B8-9C8F-7AC91AACA7E5", "PCDLRN.IPartProgramEvents_OnEndExecutionEventHandler")]
     public delegate void IPartProgramEvents_OnEndExecutionEventHandler(int TerminationType);
     #endregion
 }

@@ -10,7 +10,6 @@ namespace PCDLRN
 	/// never be renumbered or compacted, even though many gaps exist. Declaration order carries no
 	/// meaning here.
 	/// </summary>
-	[TypeIdentifier("21DE0B07-6C8D-48F0-948A-ADF94DA5C24B", "PCDLRN.OBTYPE")]
 	public enum OBTYPE
 	{
 		/// <summary>

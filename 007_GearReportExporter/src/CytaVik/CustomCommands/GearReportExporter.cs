@@ -334,6 +334,21 @@ namespace CytaVik.CustomCommands
         logger.Info("DoAfterExecute: license validation failed, skipping execution.");
         return;
       }
+
+      // Each run is a fresh session: the JSON is read again at the first executed command, every
+      // later command is collected into it, and the report is exported when the program ends.
+      _gearData = null;
+      _pcdmisApp = GearMaster.Services.PCService.GetPCService(true).PcApp;
+      _activePartProgram = _pcdmisApp.ActivePartProgram;
+      _activePartProgram.OnObjectExecuted += ActivePartProgram_OnObjectExecuted;
+      _activePartProgram.OnEndExecution += ActivePartProgram_OnEndExecution;
+    }
+
+    private void ActivePartProgram_OnEndExecution(int TerminationType)
+    {
+      _activePartProgram.OnObjectExecuted -= ActivePartProgram_OnObjectExecuted;
+      _activePartProgram.OnEndExecution -= ActivePartProgram_OnEndExecution;
+      GeneratePdfReport();
     }
 
     private void InitDebugLog()

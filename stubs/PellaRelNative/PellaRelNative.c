@@ -18,7 +18,9 @@ typedef struct Obj {
     double num[4];       /* numbers stored by setters and constructors */
     struct Obj *ref[4];  /* owned parts, made on first get */
     char *text;
-    uint64_t count;
+    uint64_t count;      /* a scene: nodes added so far; a node: its id in the scene */
+    struct Obj *first;   /* a scene's nodes, linked through next */
+    struct Obj *next;
 } Obj;
 
 typedef void (*Callback)(const char *);
@@ -133,8 +135,20 @@ Obj *API(BrepSceneNode_Create__SWIG_2)(Obj *shape, Obj *faceMaterial, Obj *edgeM
 uint64_t API(Scene_AddNode)(Obj *scene, Obj *node)
 {
     node->count = ++scene->count;
+    node->next = scene->first;
+    scene->first = node;
     return node->count;
 }
+
+Obj *API(Scene_FindNode)(Obj *scene, uint64_t id)
+{
+    Obj *node = scene->first;
+    while (node && node->count != id)
+        node = node->next;
+    return node;
+}
+
+unsigned API(GfxObject_GetUuid)(Obj *o) { return (unsigned)o->count; }
 
 /* Materials */
 Obj *API(MaterialManager_Instance)(void)

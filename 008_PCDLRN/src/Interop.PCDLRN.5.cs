@@ -98,6 +98,22 @@ namespace PCDLRN
         [DispId(26), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ExecutionWindow GetExecutionWindow(int Index);
+        /// <summary>
+        /// Starts running the program and returns at once; the end is reported by OnEndExecution.
+        /// </summary>
+        [DispId(27), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+        bool AsyncExecute();
+    }
+
+    /// <summary>
+    /// Events of a part program: OnObjectExecuted after each command that ran, OnEndExecution once
+    /// the run ends (TerminationType 1 is a normal end).
+    /// </summary>
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface IPartProgramEvents_Event
+    {
+        event IPartProgramEvents_OnObjectExecutedEventHandler OnObjectExecuted;
+        event IPartProgramEvents_OnEndExecutionEventHandler OnEndExecution;
     }
 
     [ComImport, Guid("12024E75-3FAB-4A35-8783-7D50F03B2246"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -135,7 +151,7 @@ namespace PCDLRN
     }
 
     [ComImport, Guid("8ACDC080-E87D-4249-8AD8-0D924934AC71")]
-    public interface PartProgram : IPartProgram
+    public interface PartProgram : IPartProgram, IPartProgramEvents_Event
     {
     }
 

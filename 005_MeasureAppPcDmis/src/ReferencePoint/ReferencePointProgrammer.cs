@@ -15,7 +15,6 @@ namespace MeasureApp.PcDmis.ReferencePoint
     {
         private readonly GearTypeResolver _resolver;
         private readonly IReferencePointGeometry _geometry;
-        private readonly IFeatureIdAllocator _idAllocator;
         private readonly IRefPointBranchBuilder _builder;
 
         public ReferencePointProgrammer(
@@ -26,7 +25,9 @@ namespace MeasureApp.PcDmis.ReferencePoint
         {
             _resolver = resolver ?? throw new ArgumentNullException(nameof(resolver));
             _geometry = geometry ?? throw new ArgumentNullException(nameof(geometry));
-            _idAllocator = idAllocator ?? throw new ArgumentNullException(nameof(idAllocator));
+            // The allocator is the builder's own; it is taken here so that both are built over the
+            // same ID sequence of the active program.
+            if (idAllocator == null) throw new ArgumentNullException(nameof(idAllocator));
             _builder = builder ?? throw new ArgumentNullException(nameof(builder));
         }
 

@@ -122,14 +122,13 @@ namespace CommonUtils.ExportReport
                 pdf.Section("Pitch and runout " + level.FeatureName + " (z = " + level.NumberOfTeeth + ")", true);
                 double[] widths = { 0.1, 0.15, 0.15, 0.15, 0.15, 0.15 };
                 string[] header = { "Tooth", "fp Left", "Fp Left", "fp Right", "Fp Right", "Fr radial" };
-                pdf.Row(new[] { "", "fp max", "Fp", "fp max", "Fp", "Fr" }, widths, true);
-                pdf.Row(new[] { "Result", text.Value(level.LeftSinglePitch, 1), text.Value(level.LeftCumulativePitch, 1), text.Value(level.RightSinglePitch, 1), text.Value(level.RightCumulativePitch, 1), text.Value(level.Runout, 1) }, widths, false);
-                pdf.Line("");
                 pdf.Row(header, widths, true);
                 foreach (PitchToothDeviation tooth in level.Teeth)
                 {
                     pdf.Row(new[] { tooth.Tooth.ToString(CultureInfo.InvariantCulture), text.Value(tooth.LeftSingle, 1), text.Value(tooth.LeftCumulative, 1), text.Value(tooth.RightSingle, 1), text.Value(tooth.RightCumulative, 1), text.Value(tooth.Radial, 1) }, widths, false);
                 }
+                // fp is the largest |fp_k|, Fp and Fr the ranges of the columns above.
+                pdf.Row(new[] { "Result", text.Value(level.LeftSinglePitch, 1), text.Value(level.LeftCumulativePitch, 1), text.Value(level.RightSinglePitch, 1), text.Value(level.RightCumulativePitch, 1), text.Value(level.Runout, 1) }, widths, true);
             }
             if (data.ShowRegularDimensionPage && data.RegularDimensionData.Count > 0)
             {

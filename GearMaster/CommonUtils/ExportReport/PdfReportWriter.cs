@@ -126,7 +126,7 @@ namespace CommonUtils.ExportReport
             XPoint[] points = trace.Positions.Zip(trace.Deviations, (p, d) =>
                 new XPoint(left + (p - first) / span * width, middle - d * factor / range * height / 2)).ToArray();
             _graphics.DrawLines(new XPen(XColors.Blue, 0.8), points);
-            _graphics.DrawString("+" + range.ToString("0.####", CultureInfo.InvariantCulture) + " " + unit, _font, XBrushes.Gray, left + 3, boxTop + 9);
+            _graphics.DrawString("+" + range.ToString(minimum < 1 ? "0.#####" : "0.#", CultureInfo.InvariantCulture) + " " + unit, _font, XBrushes.Gray, left + 3, boxTop + 9);
             _graphics.DrawString(axis + " " + first.ToString("0.###", CultureInfo.InvariantCulture) + " .. " + trace.Positions.Last().ToString("0.###", CultureInfo.InvariantCulture), _font, XBrushes.Gray, left + 3, boxTop + height - 3);
         }
 

@@ -12,9 +12,9 @@ namespace GearMaster.Models
     /// </summary>
     public partial class GearDataModel
     {
-        // Probe tip index of the last emitted move, and the pitch counter of the generators;
-        // shared by the emitters of one run, never saved.
-        public static int prbIndex;
+        // Probe tip index (Gear_prb.prbidi) of the last emitted move, and the pitch counter of
+        // the generators; shared by the emitters of one run, never saved.
+        public static double prbIndex;
         public static int gearPitchNum;
 
         public string GearType { get; set; }
@@ -52,7 +52,7 @@ namespace GearMaster.Models
         public Action<string> OnProgressReport { get; set; }
 
         [JsonIgnore]
-        public CancellationToken? RoutineCancellationToken { get; set; }
+        public CancellationToken RoutineCancellationToken { get; set; }
 
         /// <summary>
         /// Creates the sections and lists a loaded document lacks, so callers can read

@@ -324,7 +324,8 @@ namespace GearMeasurement.Evaluation.Reporting
             return values.Where(x => x.HasValue).Max();
         }
 
-        // The "f4" texts follow the writing machine's culture, so a decimal comma is accepted too.
+        // The "f4" texts follow the writing machine's culture, so a decimal comma is accepted too;
+        // a text that is no finite number counts as missing.
         internal static bool TryParse(string text, out double value)
         {
             value = 0;
@@ -333,7 +334,7 @@ namespace GearMeasurement.Evaluation.Reporting
                 return false;
             }
             string invariant = text.IndexOf('.') < 0 ? text.Replace(',', '.') : text;
-            return double.TryParse(invariant.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
+            return double.TryParse(invariant.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out value) && !double.IsNaN(value) && !double.IsInfinity(value);
         }
 
         // One hit: measured and nominal position, unit nominal normal, probe radius.

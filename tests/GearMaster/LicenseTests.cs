@@ -1,0 +1,30 @@
+using CommonUtils.License;
+using Xunit;
+
+namespace ScientificComputing.Tests.GearMaster
+{
+    public class LicenseTests
+    {
+        [Fact]
+        public void FeatureMap_MapsGearTypesAndRefusesUnknownNames()
+        {
+            Assert.Equal("GearBasics", GearLicenseFeatureMap.GetFeatureName("cylindrical"));
+            Assert.Equal("GearUnknown", GearLicenseFeatureMap.GetFeatureName("Unknown"));
+            Assert.Null(GearLicenseFeatureMap.GetFeatureName("Worm"));
+            Assert.Null(GearLicenseFeatureMap.GetFeatureName(null));
+            Assert.Equal("Worm", GearLicenseFeatureMap.GetDisplayName("Worm"));
+            Assert.Equal("", GearLicenseFeatureMap.GetDisplayName(null));
+        }
+
+        [Fact]
+        public void LicenceClient_RefusesEveryFeature()
+        {
+            using (var service = new LicenseService())
+            {
+                service.Initialize();
+                Assert.False(service.Checkout(GearLicenseFeatureMap.GetFeatureName("Cylindrical")));
+                Assert.False(service.Checkout(GearLicenseFeatureMap.GetFeatureName("Unknown")));
+            }
+        }
+    }
+}

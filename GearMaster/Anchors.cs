@@ -2,14 +2,12 @@
 // empty type keeps each namespace present in this assembly, so those imports resolve.
 
 namespace CommonUtils { internal static class NamespaceAnchor { } }
-namespace CommonUtils.Data { internal static class NamespaceAnchor { } }
 namespace CommonUtils.FittingRuleCalculator { internal static class NamespaceAnchor { } }
 namespace CommonUtils.FittingRuleCalculator.GearCalculator { internal static class NamespaceAnchor { } }
 namespace CommonUtils.Language { internal static class NamespaceAnchor { } }
 namespace CommonUtils.MachineConfig { internal static class NamespaceAnchor { } }
 namespace CommonUtils.ScanProfile { internal static class NamespaceAnchor { } }
 namespace GearMaster { internal static class NamespaceAnchor { } }
-namespace GearMaster.Enums { internal static class NamespaceAnchor { } }
 namespace GearMaster.Tools { internal static class NamespaceAnchor { } }
 namespace GearMaster.Models.MoveModel { internal static class NamespaceAnchor { } }
 namespace GearMaster.Models.MoveModel.PrMath { internal static class NamespaceAnchor { } }

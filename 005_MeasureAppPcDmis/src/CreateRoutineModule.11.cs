@@ -28,6 +28,8 @@ namespace MeasureApp.PcDmis
             // All output goes either to gear_Npts (Simulate) or to the active part program, never
             // both. Any exception is only logged, so steps already added stay in place and the
             // rest of the list is dropped.
+            // Every caller passes null for gearData; the safe height then comes from this run's data.
+            gearData = gearData ?? this.gearData;
             try
             {
                 // The inch conversion changes the caller's Gear_npt objects in place, so calling

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using CommonUtils.Tools;
 using GearMaster.Models;
+using GearMaster.Services;
 using Newtonsoft.Json;
 
 namespace MeasureApp.PcDmis.Start
@@ -59,6 +60,8 @@ namespace MeasureApp.PcDmis.Start
                             // The main program keeps the gear document beside its program (the export reads it there).
                             GearJsonWriter.SaveConfiguration(gearData, Path.ChangeExtension(Arg(args, 2), ".json"));
                             Tuple<bool, string> result = await host.CreateRoutineAsync(Arg(args, 2), gearData.PrgName, CancellationToken.None, gearData);
+                            // The routine stays open in the host; the operator's save there is done here.
+                            PCService.GetPCService(false).PcApp?.ActivePartProgram?.Save();
                             Console.WriteLine("create-routine: " + result.Item1 + " " + result.Item2);
                             Console.WriteLine("program: " + Path.GetFullPath(Arg(args, 2)) + " (exists: " + File.Exists(Arg(args, 2)) + ")");
                             return result.Item1 ? 0 : 1;

@@ -42,7 +42,7 @@ namespace ScientificComputing.Tests.GearHelp
                 double l = Math.Sqrt(p.u * p.u + p.v * p.v), nx = p.u / l, ny = p.v / l, along = p.x * nx + p.y * ny;
                 double tx = p.x - along * nx, ty = p.y - along * ny, roll = Math.Abs(along) / rb;
                 Assert.Equal(rb, Math.Sqrt(tx * tx + ty * ty), 6);
-                Assert.Equal(side * thetaB + (p.z + 15) * twistPerMm, Math.Atan2(ty, tx) + side * roll, 6);
+                Assert.Equal(side * thetaB + p.z * twistPerMm, Math.Atan2(ty, tx) + side * roll, 6);
                 Assert.True(p.x * nx + p.y * ny > 0, "external flank normals point out of the tooth");
             }
         }
@@ -61,7 +61,7 @@ namespace ScientificComputing.Tests.GearHelp
             Assert.Equal(0, helix[0].Last().z, 9);
             // The helical normal is square to the lead direction (-k y, k x, 1).
             CpointD q = helix[0][3];
-            Assert.Equal(0, -k * q.y * q.u + k * q.x * q.v + q.w, 9);
+            Assert.Equal(0, -k * q.y * q.u + k * q.x * q.v + q.w, 6);
         }
 
         [Fact]

@@ -16,6 +16,12 @@ namespace ScientificComputing.Tests.NetMQSender
             return frame;
         }
 
+        // Port 5555 is also the log viewer's default, so other tests' log entries may arrive first.
+        static void ReceiveAmongOthers(PullSocket pull, string expected)
+        {
+            while (Receive(pull) != expected) { }
+        }
+
         [Fact]
         public void PushesReachABoundPullSocketAsD2Json()
         {
@@ -51,8 +57,8 @@ namespace ScientificComputing.Tests.NetMQSender
             using (var pull = new PullSocket())
             {
                 pull.Bind("tcp://127.0.0.1:5555");
-                Assert.Equal(new Sender("", "").Push("two-argument"), Receive(pull));
-                Assert.Equal(new Sender("").Push("one-argument"), Receive(pull));
+                ReceiveAmongOthers(pull, new Sender("", "").Push("two-argument"));
+                ReceiveAmongOthers(pull, new Sender("").Push("one-argument"));
             }
         }
     }

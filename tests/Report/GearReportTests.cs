@@ -127,7 +127,7 @@ namespace ScientificComputing.Tests.Report
             {
                 GearDataModel gear = HandGear();
                 GearReportExportData data = GearReportPipeline.BuildFromGearData(gear, null);
-                GearReportExporter.Export(data, new ExportOptions { Language = "en-US", Formats = ExportFormat.Pdf | ExportFormat.Csv, OutputDirectory = folder, FileName = "HandGear_20260101_1200" }, gear);
+                CommonUtils.ExportReport.GearReportExporter.Export(data, new ExportOptions { Language = "en-US", Formats = ExportFormat.Pdf | ExportFormat.Csv, OutputDirectory = folder, FileName = "HandGear_20260101_1200" }, gear);
 
                 string[] csv = File.ReadAllLines(Path.Combine(folder, "HandGear_20260101_1200.csv"));
                 Assert.Contains("PRO_ML01(1),Left,4,4.00,3.00,3.00", csv);

@@ -48,7 +48,6 @@ namespace MeasureApp.PcDmis.ReferencePoint
                     LogViewerSeverity.Info);
 
                 Commands commands = pcdmisApp.ActivePartProgram.Commands;
-                commands.InsertionPointAfter(commands.LastCommand);
                 _builder.EmitOptionHeader(commands, ctx);
                 _builder.EmitManualBranch(commands, ctx);
                 _builder.EmitDccBranch(commands, ctx);

@@ -14,8 +14,6 @@ namespace CommonUtils.Tools
     // logged and swallowed like theirs. The simulated variants append to gear_Npts instead.
     public static partial class GearHelp
     {
-        private static string _loadedProbe;
-
         /// <summary>Move to the clearance plane before going to the next point.</summary>
         public static void AddClearancePlane(Commands commands)
         {
@@ -30,20 +28,18 @@ namespace CommonUtils.Tools
         }
 
         /// <summary>
-        /// Loads the probe file and sets the tip. With reloadProbe false the probe file is loaded
-        /// only when it differs from the one loaded last in this run.
+        /// Loads the probe file and sets the tip. A tip change is made at the clearance plane:
+        /// with addClearance the move there is added first; callers passing false add it
+        /// themselves.
         /// </summary>
-        public static void AddTipAndProbe(Commands commands, Gear_prb prb, bool reloadProbe = true)
+        public static void AddTipAndProbe(Commands commands, Gear_prb prb, bool addClearance = true)
         {
             try
             {
-                if (reloadProbe || prb.probename != _loadedProbe)
-                {
-                    Command cmd1 = commands.Add(OBTYPE.GET_PROBE_DATA, true);
-                    cmd1.Marked = true;
-                    cmd1.PutText(prb.probename, ENUM_FIELD_TYPES.FILE_NAME, 0);
-                    _loadedProbe = prb.probename;
-                }
+                if (addClearance) AddClearancePlane(commands);
+                Command cmd1 = commands.Add(OBTYPE.GET_PROBE_DATA, true);
+                cmd1.Marked = true;
+                cmd1.PutText(prb.probename, ENUM_FIELD_TYPES.FILE_NAME, 0);
                 Command cmd2 = commands.Add(OBTYPE.SET_ACTIVE_TIP, true);
                 cmd2.PutText(prb.tipname, ENUM_FIELD_TYPES.REF_ID, 0);
                 cmd2.Marked = true;
@@ -189,7 +185,7 @@ namespace CommonUtils.Tools
                 if (prb == null || prb.prbidi != s.cq_Prb.prbidi)
                 {
                     if (simulate) gear_Npts.Add(SimEntry(s.move1, Cq_Type.TIP, s.cq_Prb.prbidi, null));
-                    else AddTipAndProbe(commands, s.cq_Prb, false);
+                    else AddTipAndProbe(commands, s.cq_Prb);
                 }
                 if (table.HasValue && table.Value != s.start.rtp)
                 {

@@ -6,7 +6,7 @@ using GearMaster.Models;
 namespace CommonUtils.Tools
 {
     // Involute flanks of spur and helical gears, external and internal. Tooth 1 is centred on +X
-    // at mid face; tooth t lies (t - 1) pitches on in the measuring direction (assign -1 is
+    // at Z = 0; tooth t lies (t - 1) pitches on in the measuring direction (assign -1 is
     // clockwise). A flank is named by its side: +1 the counter-clockwise side of its tooth, -1 the
     // clockwise side. Seen from outside an external tooth its counter-clockwise side is the right
     // flank; seen from inside an internal tooth it is the left flank.
@@ -16,7 +16,7 @@ namespace CommonUtils.Tools
         /// Contact point and outward unit normal {x, y, z, u, v, w} of flank side s of the tooth
         /// centred at toothAng (radians) at radius R and height z (mm).
         /// </summary>
-        public static double[] FlankPoint(Gear_ele e, int s, double R, double z, double toothAng)
+        private static double[] FlankPoint(Gear_ele e, int s, double R, double z, double toothAng)
         {
             double aR = Math.Acos(Math.Min(1, e.Rb / R)), eps = Math.Tan(aR), inv = eps - aR;
             double thb = e.Psi + Math.Tan(e.AlphaT) - e.AlphaT;
@@ -31,8 +31,9 @@ namespace CommonUtils.Tools
                 angP = s * (Math.PI / e.Z - thb + inv);
                 angT = s * (Math.PI / e.Z - thb + eps);
             }
-            // The helix turns the transverse section by (z - z0) tan(beta) / r.
-            double k = Math.Tan(e.Beta) / e.Rp, phi = toothAng + (z - e.Z0) * k;
+            // The helix turns the transverse section by z tan(beta) / r: tooth 1 is centred on +X in
+            // the plane Z = 0 of the gear system, whatever part of the face a call looks at.
+            double k = Math.Tan(e.Beta) / e.Rp, phi = toothAng + z * k;
             double px = R * Math.Cos(angP + phi), py = R * Math.Sin(angP + phi);
             double nx = -s * Math.Sin(angT + phi), ny = s * Math.Cos(angT + phi);
             // The normal also stands square to the lead direction (-k py, k px, 1).

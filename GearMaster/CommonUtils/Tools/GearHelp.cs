@@ -36,7 +36,6 @@ namespace CommonUtils.Tools
             SimulationTurntable = false;
             SimulationFourAxis = false;
             SimulationPathCalculated = false;
-            _loadedProbe = null;
         }
 
         public static double Sind(double deg)

@@ -6,7 +6,7 @@ namespace CommonUtils.Tools
 {
     /// <summary>
     /// Transverse geometry of one gear in mm, worked out from gear2 by the GearGen calls:
-    /// tooth count, radii, helix, and the involute flank of tooth 1 (centred on +X at mid face).
+    /// tooth count, radii, helix, face (Z0 is mid face) and the tooth and space half angle Psi.
     /// </summary>
     public class Gear_ele
     {

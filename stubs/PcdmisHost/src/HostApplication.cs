@@ -169,12 +169,24 @@ namespace PcdmisHost
 
         /// <summary>
         /// Runs the program offline and at once: each marked command is reported executed in
-        /// order, then a normal end (1). Nothing is measured; hits stay as callers or the file set them.
+        /// order, then a normal end (1). As offline, a point feature without hits measures its nominal:
+        /// hit 1 is its MEAS (else THEO) position and vector; other hits stay as callers or the file set them.
         /// </summary>
         public bool AsyncExecute()
         {
             foreach (Record r in Cmds.List.Where(r => r.Marked).ToList())
+            {
+                if ((r.Type == OBTYPE.MEASURED_POINT || r.Type == OBTYPE.CONTACT_VECTOR_POINT_FEATURE) && r.Hits.Count == 0)
+                {
+                    double[] v = new[] { "X", "Y", "Z", "I", "J", "K" }.Select(a => double.TryParse(
+                        r.Text((ENUM_FIELD_TYPES)Enum.Parse(typeof(ENUM_FIELD_TYPES), "MEAS_" + a), 0) ?? r.Text((ENUM_FIELD_TYPES)Enum.Parse(typeof(ENUM_FIELD_TYPES), "THEO_" + a), 0),
+                        NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : 0).ToArray();
+                    var feature = new HostFeatCmd(Cmds, r);
+                    feature.SetHit(1, FHITDATA_TYPES.FHITDATA_CENTROID, FDATA_DATASET.FDATA_ALL, v[0], v[1], v[2]);
+                    feature.SetHit(1, FHITDATA_TYPES.FHITDATA_VECTOR, FDATA_DATASET.FDATA_ALL, v[3], v[4], v[5]);
+                }
                 OnObjectExecuted?.Invoke(Cmds.Cursor(r));
+            }
             OnEndExecution?.Invoke(1);
             return true;
         }

@@ -348,7 +348,9 @@ namespace CytaVik.CustomCommands
     {
       _activePartProgram.OnObjectExecuted -= ActivePartProgram_OnObjectExecuted;
       _activePartProgram.OnEndExecution -= ActivePartProgram_OnEndExecution;
-      GeneratePdfReport();
+      // Only a normal end (1) is reported; a cancelled run, e.g. after a failed alignment, is not.
+      if (TerminationType == 1)
+        GeneratePdfReport();
     }
 
     private void InitDebugLog()

@@ -148,7 +148,7 @@ namespace MeasureApp.PcDmis.Start
         private static string Describe(object entry)
         {
             if (entry is Gear_npt npt)
-                return string.Format("point {0,-16} {1,-10} x={2:F3} y={3:F3} z={4:F3}", npt.featureName, (int)npt.cq_Type, npt.pnt[0], npt.pnt[1], npt.pnt[2]);
+                return string.Format("point {0,-14} type={1,-3} x={2:F3} y={3:F3} z={4:F3} table={5:F2}", npt.featureName, (int)npt.cq_Type, npt.reafld[0], npt.reafld[1], npt.reafld[2], npt.rtp);
             if (entry is Gear_prb prb)
                 return string.Format("probe {0}/{1} prbidi={2} diam={3}", prb.probename, prb.tipname, prb.prbidi, prb.diam);
             return entry?.ToString() ?? "(null)";

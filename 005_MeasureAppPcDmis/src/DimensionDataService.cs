@@ -129,19 +129,19 @@ namespace MeasureApp.PcDmis
                                     // COM references are released in the finally block so they are
                                     // freed even when reading a field throws; the dimension is
                                     // released before the command it came from.
-                                    bool flag9 = dimensionCmd != null;
+                                    bool flag9 = dimensionCmd != null && Marshal.IsComObject(dimensionCmd);
                                     if (flag9)
                                     {
                                         Marshal.ReleaseComObject(dimensionCmd);
                                     }
-                                    bool flag10 = command != null;
+                                    bool flag10 = command != null && Marshal.IsComObject(command);
                                     if (flag10)
                                     {
                                         Marshal.ReleaseComObject(command);
                                     }
                                 }
                             }
-                            Marshal.ReleaseComObject(commands);
+                            if (Marshal.IsComObject(commands)) Marshal.ReleaseComObject(commands);
                             result = list;
                         }
                     }

@@ -104,7 +104,7 @@ namespace MeasureApp.PcDmis
         {
             RunSucceeded = false;
             _reportProgress?.Invoke(Properties.Resources.Progress_ConnectingPcDmis);
-            IPCDLRNInterface pC=PCService.GetPCService(false);
+            IPCDLRNInterface pC=PCService.GetPCService(true);
             PcdmisApp = pC?.PcApp;
             if (PcdmisApp == null)
                 throw new InvalidOperationException(Properties.Resources.Progress_MeasureSoftwareNotRunning);

@@ -91,8 +91,9 @@ namespace CommonUtils.Tools
             {
                 Turn(n.reafld, 0, c, s);
                 Turn(n.reafld, 3, c, s);
-                Turn(n.pnt, 0, c, s);
-                Turn(n.dir, 0, c, s);
+                // Move points may share one array for pnt and reafld: turn it once.
+                if (!ReferenceEquals(n.pnt, n.reafld)) Turn(n.pnt, 0, c, s);
+                if (!ReferenceEquals(n.dir, n.reafld)) Turn(n.dir, 0, c, s);
             }
         }
 

@@ -58,7 +58,9 @@ namespace MeasureApp.PcDmis.Start
                         {
                             GearDataModel gearData = LoadGear(Arg(args, 1), Arg(args, 2));
                             // The main program keeps the gear document beside its program (the export reads it there).
+                            Directory.CreateDirectory(gearData.MeasurementConfig.ProgramPath);
                             GearJsonWriter.SaveConfiguration(gearData, Path.ChangeExtension(Arg(args, 2), ".json"));
+                            await OpenExtendedProgram(host, gearData, Arg(args, 2));
                             Tuple<bool, string> result = await host.CreateRoutineAsync(Arg(args, 2), gearData.PrgName, CancellationToken.None, gearData);
                             // The routine stays open in the host; the operator's save there is done here.
                             PCService.GetPCService(false).PcApp?.ActivePartProgram?.Save();
@@ -68,7 +70,9 @@ namespace MeasureApp.PcDmis.Start
                         }
                     case "simulate":
                         {
-                            IList<object> path = await host.GenerateSimulationPathAsync(LoadGear(Arg(args, 1), null));
+                            GearDataModel gearData = LoadGear(Arg(args, 1), null);
+                            await OpenExtendedProgram(host, gearData, Arg(args, 1));
+                            IList<object> path = await host.GenerateSimulationPathAsync(gearData);
                             foreach (object entry in path)
                                 Console.WriteLine(Describe(entry));
                             Console.WriteLine("simulate: " + path.Count + " entries");
@@ -79,7 +83,7 @@ namespace MeasureApp.PcDmis.Start
                             if (args.Length > 1 && !await host.OpenProgramAsync(args[1]))
                                 Console.WriteLine("open: False");
                             string result = await host.OutputAllDataToJsonAsync();
-                            Console.WriteLine("export: " + (result == null ? "(null)" : result.Length == 0 ? "(refused or failed)" : result));
+                            Console.WriteLine("export: " + (result == null ? "(null)" : result.Length == 0 ? "(nothing exported)" : result));
                             return string.IsNullOrEmpty(result) || result.StartsWith("ERROR:") ? 1 : 0;
                         }
                     case "open":
@@ -143,6 +147,16 @@ namespace MeasureApp.PcDmis.Start
                 gearData.PrgName = Path.GetFileNameWithoutExtension(prg);
             gearData.OnProgressReport = Console.WriteLine;
             return gearData;
+        }
+
+        /// <summary>
+        /// A document in the user's coordinate system extends the program it was measured with (its
+        /// reference points are there): the main program has that program open first.
+        /// </summary>
+        private static async Task OpenExtendedProgram(PcdmisApplicationHost host, GearDataModel gearData, string program)
+        {
+            if (gearData.MeasurementConfig.UserDefinedCoordinateSystem == true && !await host.OpenProgramAsync(program))
+                Console.WriteLine("open: False");
         }
 
         private static string Describe(object entry)

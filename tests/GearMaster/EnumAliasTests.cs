@@ -3,7 +3,7 @@ using CommonUtils.Enums;
 using CommonUtils.Tools;
 using Xunit;
 
-namespace ScientificComputing.Tests.GearMaster
+namespace ScientificComputing.Tests.GearDocument
 {
     public class EnumAliasTests
     {
@@ -45,10 +45,12 @@ namespace ScientificComputing.Tests.GearMaster
             Assert.NotEqual(FlankType.R, FlankType.L);
             Assert.Equal(MeasType.Profile, MeasType.d2);
             Assert.Equal(MeasType.Helix, MeasType.d3);
-            // CRM.10 tests (int)_pCType != 1 for the legacy output of the standard edition.
-            Assert.Equal(1, (int)PCType.Standard);
-            Assert.Equal(PCType.PCDMIS_RPT, PCType.Standard);
-            Assert.NotEqual(PCType.Premium, PCType.CMM);
+            // CRM.10 tests (int)_pCType != 1 for the legacy output, which neither edition takes.
+            Assert.Equal(1, (int)PCType.LEGACY);
+            Assert.Equal(PCType.PCDMIS_RPT, PCType.CMM);
+            Assert.NotEqual(PCType.LEGACY, PCType.Standard);
+            Assert.NotEqual(PCType.LEGACY, PCType.Premium);
+            Assert.Equal(PCType.TZJ, PCType.Premium);
         }
     }
 }

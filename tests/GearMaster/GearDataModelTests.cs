@@ -5,7 +5,7 @@ using GearMaster.Models;
 using Newtonsoft.Json;
 using Xunit;
 
-namespace ScientificComputing.Tests.GearMaster
+namespace ScientificComputing.Tests.GearDocument
 {
     public class GearDataModelTests
     {

@@ -4,7 +4,7 @@ using CommonUtils.Tools;
 using GearMaster.Models;
 using Xunit;
 
-namespace ScientificComputing.Tests.GearMaster
+namespace ScientificComputing.Tests.GearDocument
 {
     public class GearFeatureCleanerTests
     {

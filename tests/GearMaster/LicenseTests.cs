@@ -1,7 +1,7 @@
 using CommonUtils.License;
 using Xunit;
 
-namespace ScientificComputing.Tests.GearMaster
+namespace ScientificComputing.Tests.GearDocument
 {
     public class LicenseTests
     {

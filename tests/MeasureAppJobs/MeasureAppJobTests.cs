@@ -44,6 +44,7 @@ namespace ScientificComputing.Tests.MeasureAppJobs
         {
             App.PartPrograms.CloseAll();
             host.CleanupAsync().Wait();
+            Environment.SetEnvironmentVariable("PCDMISHOST_SETTINGS", null);
             Directory.Delete(dir, true);
         }
 

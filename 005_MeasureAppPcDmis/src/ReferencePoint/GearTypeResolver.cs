@@ -30,7 +30,7 @@ namespace MeasureApp.PcDmis.ReferencePoint
             {
                 TipRadius = ele.Ra / f,
                 RootRadius = ele.Rf / f,
-                BaseRadius = ele.Rb,
+                BaseRadius = ele.Rb / f,
                 // tan(base helix angle) = tan(helix angle) * cos(transverse pressure angle).
                 BaseHelixAngle = Math.Abs(Math.Atan(Math.Tan(ele.Beta) * Math.Cos(ele.AlphaT))) * 180.0 / Math.PI,
                 HelixSign = Math.Sign(ele.Beta),

@@ -45,10 +45,9 @@ namespace ScientificComputing.Tests.GearDocument
             Assert.NotEqual(FlankType.R, FlankType.L);
             Assert.Equal(MeasType.Profile, MeasType.d2);
             Assert.Equal(MeasType.Helix, MeasType.d3);
-            // CRM.10 tests (int)_pCType != 1 for the legacy output, which neither edition takes.
-            Assert.Equal(1, (int)PCType.LEGACY);
-            Assert.Equal(PCType.PCDMIS_RPT, PCType.CMM);
-            Assert.NotEqual(PCType.LEGACY, PCType.Standard);
+            // CRM.10 tests (int)_pCType != 1 for the earlier output, which the standard edition keeps.
+            Assert.Equal(1, (int)PCType.Standard);
+            Assert.Equal(PCType.PCDMIS_RPT, PCType.LEGACY);
             Assert.NotEqual(PCType.LEGACY, PCType.Premium);
             Assert.Equal(PCType.TZJ, PCType.Premium);
         }

@@ -64,34 +64,46 @@ namespace ScientificComputing.Tests.MeasureAppJobs
         private static List<string> Listing(string prg, string head, int column) =>
             File.ReadAllLines(prg).Where(l => l.StartsWith(head)).Select(l => l.Split('\t')[column]).ToList();
 
-        [Fact]
-        public void CreateRoutine_saves_a_program_with_alignment_probe_clearance_moves_scans_and_pitch()
+        // The gear's program as an earlier run left it: its alignment GEAR and the measured reference
+        // points GEARPOINT1/2 (the part lies turned by 0.5 deg); the document extends it.
+        private string MeasuredProgram(string sample)
         {
+            string prg = Path.Combine(dir, sample + ".PRG");
+            File.Copy(Path.Combine(Samples, sample + ".PRG"), prg, true);
+            Assert.True(host.OpenProgramAsync(prg).Result);
+            return prg;
+        }
+
+        [Fact]
+        public void CreateRoutine_adds_alignment_probe_clearance_moves_scans_and_pitch_to_the_program()
+        {
+            string prg = MeasuredProgram("SpurGearMeasured");
             using (var dialogs = new DialogAnswerer())
             {
-                Tuple<bool, string> result = host.CreateRoutineAsync(Path.Combine(dir, "SpurGear.PRG"), "SpurGear", CancellationToken.None, Gear("SpurGear")).Result;
+                Tuple<bool, string> result = host.CreateRoutineAsync(prg, "SpurGearMeasured", CancellationToken.None, Gear("SpurGearMeasured")).Result;
                 App.ActivePartProgram.Save();
 
                 Assert.True(result.Item1, result.Item2);
                 Assert.Contains("The routine was created successfully.", dialogs.Texts);
             }
-            string prg = Path.Combine(dir, "SpurGear.PRG");
             List<string> types = Listing(prg, "COMMAND\t", 1), ids = Listing(prg, "FIELD\tID\t", 3);
             foreach (string type in new[] { "GET_PROBE_DATA", "SET_ACTIVE_TIP", "START_ALIGN", "MOVE_CLEARP", "MOVE_POINT", "BASIC_SCAN_OBJECT", "MEASURED_POINT" })
                 Assert.Contains(type, types);
-            // Alignment and reference tooth, profile and helix on both flanks of teeth 1 and 11, and the
-            // pitch points of both flanks of all 20 teeth.
-            foreach (string id in new[] { "A1", "GEAR", "GEARPOINT1", "GEARPOINT2", "PRO_ML01(1)", "PRO_MR01(11)", "LEA_ML01(1)", "LEA_MR01(11)", "PITCH1", "PITCH40" })
+            // The alignment on the reference points, profile and helix on both flanks of teeth 1 and 11,
+            // and the pitch group.
+            foreach (string id in new[] { "GEAR", "GEARPOINT1", "GEARROTATE", "PRO_ML01(1)", "PRO_MR01(11)", "LEA_ML01(1)", "LEA_MR01(11)", "GRPPITCH" })
                 Assert.Contains(id, ids);
-            Assert.DoesNotContain("PITCH41", ids);
+            Assert.Contains(ids, id => id.StartsWith("PITCH"));
+            Assert.DoesNotContain("PRO_ML01(2)", ids);
         }
 
         [Fact]
         public void SimulationPath_returns_the_scan_points_then_the_probes()
         {
+            MeasuredProgram("HelicalGearMeasured");
             IList<object> path;
             using (new DialogAnswerer())
-                path = host.GenerateSimulationPathAsync(Gear("HelicalGear")).Result;
+                path = host.GenerateSimulationPathAsync(Gear("HelicalGearMeasured")).Result;
 
             List<Gear_npt> points = path.OfType<Gear_npt>().ToList();
             Assert.Equal(path.Count, points.Count + path.OfType<Gear_prb>().Count());

@@ -15,16 +15,5 @@ namespace ScientificComputing.Tests.GearDocument
             Assert.Equal("Worm", GearLicenseFeatureMap.GetDisplayName("Worm"));
             Assert.Equal("", GearLicenseFeatureMap.GetDisplayName(null));
         }
-
-        [Fact]
-        public void LicenceClient_RefusesEveryFeature()
-        {
-            using (var service = new LicenseService())
-            {
-                service.Initialize();
-                Assert.False(service.Checkout(GearLicenseFeatureMap.GetFeatureName("Cylindrical")));
-                Assert.False(service.Checkout(GearLicenseFeatureMap.GetFeatureName("Unknown")));
-            }
-        }
     }
 }

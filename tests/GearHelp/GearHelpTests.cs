@@ -62,6 +62,22 @@ namespace ScientificComputing.Tests.GearHelp
             // The helical normal is square to the lead direction (-k y, k x, 1).
             CpointD q = helix[0][3];
             Assert.Equal(0, -k * q.y * q.u + k * q.x * q.v + q.w, 6);
+
+            // z 48, mn 1.5, x +0.2 internal (ISO 21771): r 36, ra 36 - 1.5 (1 + 0.2), rf 36 + 1.5 (1.25 - 0.2),
+            // tooth 1.5 (pi/2 + 0.4 tan 20) thick on the reference circle.
+            var p = new ParameterModel { NumberOfTeeth = 48, NormalModule = 1.5, PressureAngle = 20, ProfileShiftCoefficient = 0.2, FaceWidth = 20, FlankDirection = "Straight", GearInEx = "Internal" };
+            var g = new GearDataModel { Parameter = p, MeasurementConfig = new MeasurementConfigModel { MeasurementMethod = "Tooth" } };
+            g.LoadGearP();
+            Gear_ele e = new Gear_ele().Load(g.gear2, Units.MM);
+            Assert.Equal(34.2, e.Ra, 9);
+            Assert.Equal(37.575, e.Rf, 9);
+            Assert.Equal(1.5 * (Math.PI / 2 + 0.4 * Math.Tan(Math.PI / 9)), e.Rp * (2 * Math.PI / 48 - 2 * e.Psi), 9);
+            // The external gear keeps ra = r + m (1 + x), rf = r - m (1.25 - x).
+            p.GearInEx = "External";
+            g.LoadGearP();
+            e = new Gear_ele().Load(g.gear2, Units.MM);
+            Assert.Equal(37.8, e.Ra, 9);
+            Assert.Equal(34.425, e.Rf, 9);
         }
 
         [Fact]
@@ -112,6 +128,23 @@ namespace ScientificComputing.Tests.GearHelp
             // Every other move stays on or outside the safe circle (diameter 48 > tip 44).
             foreach (Gear_npt m in path.Skip(1).Where(n => n.cq_Type == Cq_Type.MOVE))
                 Assert.True(Math.Sqrt(m.reafld[0] * m.reafld[0] + m.reafld[1] * m.reafld[1]) >= 24 - 1e-9);
+
+            // With no start position a helical path begins on the safe circle at the height and angle
+            // of its approach point, so the descent onto it passes no tooth; lifted to a Z plane
+            // (internal gears), it goes up and down on the safe circle only.
+            g = Gear("Right", 15);
+            flank = Flanks(g, "5", 2)[1].Concat(Flanks(g, "5", 3)[1]).ToList();
+            CommonUtils.Tools.GearHelp.gearpath(ref flank, g.gear2, ref prbs, new Gear_csy(), ref path, 1, 48, 20, -1, "N", "N", 0, 0, 0, 3, "N", "N");
+            Func<Gear_npt, double> radius = n => Math.Sqrt(n.reafld[0] * n.reafld[0] + n.reafld[1] * n.reafld[1]);
+            Assert.Equal(24, radius(path[0]), 9);
+            Assert.Equal(path[1].reafld[2], path[0].reafld[2], 9);
+            Assert.Equal(Math.Atan2(path[1].reafld[1], path[1].reafld[0]), Math.Atan2(path[0].reafld[1], path[0].reafld[0]), 9);
+            List<Gear_npt> lifted = null;
+            CommonUtils.Tools.GearHelp.MoveToZplan(ref lifted, path, 50);
+            Assert.Contains(lifted, n => n.reafld[2] == 50);
+            for (int i = 1; i < lifted.Count; i++)
+                if (lifted[i].typ == "CLP" && lifted[i - 1].typ == "CLP" && Math.Abs(lifted[i].reafld[2] - lifted[i - 1].reafld[2]) > 1e-9)
+                    Assert.True(radius(lifted[i]) > 24 - 1e-9 && radius(lifted[i - 1]) > 24 - 1e-9);
         }
 
         [Fact]

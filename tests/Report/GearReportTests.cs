@@ -112,7 +112,22 @@ namespace ScientificComputing.Tests.Report
             // Tooth 2's left flank probed a whole pitch away: the report must not show that pitch page.
             GearHitPoint moved = gear.gearFeatures.Last().GearHitPoints[2];
             moved.MEAS_Y = F(double.Parse(moved.MEAS_Y, CultureInfo.InvariantCulture) + 15.7);
-            Assert.False(GearReportPipeline.BuildFromGearData(gear, null).PitchResult.HasPlausibleCharacteristics());
+            GearReportExportData data = GearReportPipeline.BuildFromGearData(gear, null);
+            Assert.False(data.PitchResult.HasPlausibleCharacteristics());
+            Assert.DoesNotContain(data.SummaryData, x => x.Group == "Pitch" || x.Group == "Runout");
+            Assert.Contains(data.SummaryData, x => x.Group == "Profile");
+            string folder = Path.Combine(Path.GetTempPath(), "gear-report-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                CommonUtils.ExportReport.GearReportExporter.Export(data, new ExportOptions { Language = "en-US", Formats = ExportFormat.Csv, OutputDirectory = folder, FileName = "Moved" }, gear);
+                string[] csv = File.ReadAllLines(Path.Combine(folder, "Moved.csv"));
+                Assert.Contains("PRO_ML01(1),Left,4,4.00,3.00,3.00", csv);
+                Assert.DoesNotContain(csv, x => x.StartsWith("Pitch") || x.StartsWith("Result"));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
 
             // With no pitch points there is no pitch result at all.
             gear.gearFeatures.RemoveAt(gear.gearFeatures.Count - 1);

@@ -65,7 +65,7 @@ namespace CommonUtils.ExportReport
                 rows.Add(new[] { "Feature", "Flank", "Points", "F_" + group.Angle, "ff_" + group.Angle, "fH_" + group.Angle });
                 rows.AddRange(group.Data.Select(x => new[] { x.FeatureName, x.Flank, x.PointCount.ToString(CultureInfo.InvariantCulture), text.Value(x.TotalDeviation, 2), text.Value(x.FormDeviation, 2), text.Value(x.SlopeDeviation, 2) }));
             }
-            foreach (PitchCharacteristics level in data.PitchResult?.Characteristics ?? new List<PitchCharacteristics>())
+            foreach (PitchCharacteristics level in PlausiblePitch(data))
             {
                 rows.Add(new string[0]);
                 rows.Add(new[] { "Pitch", level.FeatureName, "Teeth", level.NumberOfTeeth.ToString(CultureInfo.InvariantCulture) });
@@ -89,6 +89,12 @@ namespace CommonUtils.ExportReport
             }
             // UTF-8 with a byte order mark, so spreadsheet programs read the unit sign.
             File.WriteAllLines(path, rows.Select(x => string.Join(",", x.Select(Quote))), new UTF8Encoding(true));
+        }
+
+        // An implausible pitch result (points put to the wrong teeth) is left out of the report.
+        private static List<PitchCharacteristics> PlausiblePitch(GearReportExportData data)
+        {
+            return data.PitchResult != null && data.PitchResult.HasPlausibleCharacteristics() ? data.PitchResult.Characteristics : new List<PitchCharacteristics>();
         }
 
         private static string Quote(string cell)
@@ -117,7 +123,7 @@ namespace CommonUtils.ExportReport
             }
             WriteFlankSection(pdf, text, "Profile", "alpha", "roll length", data.ProfileData);
             WriteFlankSection(pdf, text, "Helix", "beta", "Z", data.HelixData);
-            foreach (PitchCharacteristics level in data.PitchResult?.Characteristics ?? new List<PitchCharacteristics>())
+            foreach (PitchCharacteristics level in PlausiblePitch(data))
             {
                 pdf.Section("Pitch and runout " + level.FeatureName + " (z = " + level.NumberOfTeeth + ")", true);
                 double[] widths = { 0.1, 0.15, 0.15, 0.15, 0.15, 0.15 };

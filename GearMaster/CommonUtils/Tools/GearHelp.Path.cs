@@ -79,6 +79,9 @@ namespace CommonUtils.Tools
                     r = tip.diam / 2;
                     double[] a = Off(p, r + app);
                     if (pos != null) SafeLegs(path, pos, a, rSafe, safeSteps, tip.prbidi, shift);
+                    // With no start position the path begins on the safe circle at the approach
+                    // point's angle and height, so the descent onto it stays outside the teeth.
+                    else path.Add(Npt("CLP", new[] { rSafe * Math.Cos(Math.Atan2(a[1], a[0])), rSafe * Math.Sin(Math.Atan2(a[1], a[0])), a[2], a[3], a[4], a[5] }, tip.prbidi, 0, shift));
                     path.Add(Npt("CLP", a, tip.prbidi, 0, shift));
                 }
                 Gear_npt m = Npt("PRB", q, tip.prbidi, 0, shift);
@@ -189,16 +192,17 @@ namespace CommonUtils.Tools
 
         /// <summary>
         /// dst = src with every move between two measuring points lifted to the plane Z = safeZ:
-        /// up after the retract, across, and down before the approach.
+        /// out from the retract to the safe circle, up, across, down on the safe circle and in to
+        /// the approach, so no vertical move passes a tooth of a helical gear.
         /// </summary>
         public static void MoveToZplan(ref List<Gear_npt> dst, List<Gear_npt> src, double safeZ)
         {
             dst = new List<Gear_npt>();
+            Func<int, bool> prb = i => i >= 0 && i < src.Count && src[i].typ == "PRB";
             for (int i = 0; i < src.Count; i++)
             {
                 Gear_npt n = src[i];
-                bool prevPrb = i > 0 && src[i - 1].typ == "PRB", nextPrb = i + 1 < src.Count && src[i + 1].typ == "PRB";
-                if (n.typ == "PRB" || (!prevPrb && !nextPrb && i == 0))
+                if (n.typ == "PRB" || prb(i - 1) || prb(i + 1) || i == 0)
                 {
                     dst.Add(n);
                     continue;
@@ -206,9 +210,9 @@ namespace CommonUtils.Tools
                 Gear_npt high = n.Clone();
                 high.reafld[2] = safeZ;
                 high.pnt[2] = safeZ;
-                if (nextPrb) dst.Add(high);
-                dst.Add(prevPrb || nextPrb ? n : high);
-                if (prevPrb) dst.Add(high);
+                if (prb(i - 2)) dst.Add(n);
+                dst.Add(high);
+                if (prb(i + 2)) dst.Add(n);
             }
         }
 

@@ -32,8 +32,10 @@ namespace CommonUtils.Tools
             AlphaT = Math.Atan(Math.Tan(AlphaN) / Math.Cos(Beta));
             Rp = Mn * Z / Math.Cos(Beta) / 2;
             Rb = Rp * Math.Cos(AlphaT);
-            Ra = g.Fldh > 0 ? g.Fldh * f / 2 : Rp + Hand * Mn * (1 + Hand * Shift);
-            Rf = g.Fldg > 0 ? g.Fldg * f / 2 : Rp - Hand * Mn * (1.25 - Hand * Shift);
+            // ISO 21771: a positive shift moves tip and root away from the material, toward the
+            // axis on an internal gear, and thickens the tooth by 2x tan(alpha) modules.
+            Ra = g.Fldh > 0 ? g.Fldh * f / 2 : Rp + Hand * Mn * (1 + Shift);
+            Rf = g.Fldg > 0 ? g.Fldg * f / 2 : Rp - Hand * Mn * (1.25 - Shift);
             // Half angle at the pitch circle of the external tooth, or of the internal space.
             Psi = (Math.PI / 2 + 2 * Hand * Shift * Math.Tan(AlphaN)) / Z;
             ZUpper = g.Fldj * f;

@@ -49,7 +49,7 @@ namespace GearMeasurement.Evaluation.Reporting
 
             AddSummary(report, "Profile", report.ProfileData, "alpha");
             AddSummary(report, "Helix", report.HelixData, "beta");
-            if (report.PitchResult != null)
+            if (report.PitchResult != null && report.PitchResult.HasPlausibleCharacteristics())
             {
                 List<PitchCharacteristics> levels = report.PitchResult.Characteristics;
                 AddSummaryEntry(report, "Pitch", "Left", "fp max", Max(levels.Select(x => x.LeftSinglePitch)));

@@ -129,6 +129,35 @@ namespace ScientificComputing.Tests.MeasureAppJobs
                 Listing(Path.Combine(dir, "UnknownGear.PRG"), "FIELD\tID\t", 3).Where(id => id.Length > 0));
         }
 
+        // Premium: the run follows the operator's answer to REFTOOTHOPTION (the host's "Input\" setting);
+        // T takes the theory branch, whose pair becomes GEARPOINT1/2; no answer skips the block.
+        [Fact]
+        public void CreateRoutine_premium_builds_the_reference_points_from_the_operators_answer()
+        {
+            GearDataModel gearData = Gear("SpurGear");
+            gearData.MeasurementConfig.PremiumEdition = true;
+            string settings = Path.Combine(dir, "PcdmisHost.ini"), answered = Path.Combine(dir, "Answered.ini");
+            File.WriteAllLines(answered, File.ReadAllLines(settings).Concat(new[] { "Input\\REFTOOTHOPTION=T" }));
+            Environment.SetEnvironmentVariable("PCDMISHOST_SETTINGS", answered);
+            using (new DialogAnswerer())
+                Assert.True(host.CreateRoutineAsync(Path.Combine(dir, "P1.PRG"), "P1", CancellationToken.None, gearData).Result.Item1);
+
+            new global::MeasureApp.PcDmis.ReferencePoint.ReferencePointGeometry().ComputeReferencePair(gearData, CommonUtils.Enums.Units.MM, out CpointD theory1, out CpointD theory2);
+            foreach (var (id, theory) in new[] { ("GEARPOINT1", theory1), ("GEARPOINT2", theory2) })
+            {
+                Command point = App.ActivePartProgram.Commands.Item(id);
+                var fields = new[] { ENUM_FIELD_TYPES.THEO_X, ENUM_FIELD_TYPES.THEO_Y, ENUM_FIELD_TYPES.THEO_Z, ENUM_FIELD_TYPES.THEO_I, ENUM_FIELD_TYPES.THEO_J, ENUM_FIELD_TYPES.THEO_K };
+                double[] expected = { theory.x, theory.y, theory.z, theory.u, theory.v, theory.w };
+                for (int i = 0; i < 6; i++)
+                    Assert.Equal(expected[i], double.Parse(point.GetText(fields[i], 0), System.Globalization.CultureInfo.InvariantCulture), 5);
+            }
+
+            App.PartPrograms.CloseAll();
+            Environment.SetEnvironmentVariable("PCDMISHOST_SETTINGS", settings);
+            using (new DialogAnswerer())
+                Assert.False(host.CreateRoutineAsync(Path.Combine(dir, "P2.PRG"), "P2", CancellationToken.None, gearData).Result.Item1);
+        }
+
         [Fact]
         public void Programs_open_beside_their_gear_file_and_all_close()
         {

@@ -152,11 +152,13 @@ namespace PcdmisHost
         }
 
         /// <summary>
-        /// A variable is the destination of an ASSIGNMENT command; its value is the source
-        /// expression when that is a number (NaN otherwise: nothing here evaluates expressions).
+        /// A variable is the destination of an ASSIGNMENT command: its value in the last run, else
+        /// the source expression when that is a number (NaN otherwise).
         /// </summary>
         public Variable GetVariableValue(string VarName)
         {
+            if (lastRun != null && lastRun.Variables.TryGetValue(VarName, out object value) && value is double d)
+                return new HostVariable(d);
             Record assignment = Cmds.List.LastOrDefault(r => r.Type == OBTYPE.ASSIGNMENT
                 && string.Equals(r.Text(ENUM_FIELD_TYPES.DEST_EXPR, 0), VarName, StringComparison.OrdinalIgnoreCase));
             if (assignment == null)
@@ -167,25 +169,31 @@ namespace PcdmisHost
         public event IPartProgramEvents_OnObjectExecutedEventHandler OnObjectExecuted;
         public event IPartProgramEvents_OnEndExecutionEventHandler OnEndExecution;
 
+        private HostRun lastRun;
+
         /// <summary>
-        /// Runs the program offline and at once: each marked command is reported executed in
-        /// order, then a normal end (1). As offline, a point feature without hits measures its nominal:
-        /// hit 1 is its MEAS (else THEO) position and vector; other hits stay as callers or the file set them.
+        /// Runs the program offline and at once, in order, following its flow: each marked command
+        /// is carried out (see HostRun.Execute) and reported executed, and an IF_GOTO_COMMAND whose
+        /// SRC_EXPR is true goes on at the LABEL_CMD its LABEL_ID names; then a normal end (1).
         /// </summary>
         public bool AsyncExecute()
         {
-            foreach (Record r in Cmds.List.Where(r => r.Marked).ToList())
+            Cmds.List.ForEach(r => r.Values.Clear());
+            lastRun = new HostRun(Cmds);
+            for (int i = 0; i < Cmds.List.Count; i++)
             {
-                if ((r.Type == OBTYPE.MEASURED_POINT || r.Type == OBTYPE.CONTACT_VECTOR_POINT_FEATURE) && r.Hits.Count == 0)
-                {
-                    double[] v = new[] { "X", "Y", "Z", "I", "J", "K" }.Select(a => double.TryParse(
-                        r.Text((ENUM_FIELD_TYPES)Enum.Parse(typeof(ENUM_FIELD_TYPES), "MEAS_" + a), 0) ?? r.Text((ENUM_FIELD_TYPES)Enum.Parse(typeof(ENUM_FIELD_TYPES), "THEO_" + a), 0),
-                        NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : 0).ToArray();
-                    var feature = new HostFeatCmd(Cmds, r);
-                    feature.SetHit(1, FHITDATA_TYPES.FHITDATA_CENTROID, FDATA_DATASET.FDATA_ALL, v[0], v[1], v[2]);
-                    feature.SetHit(1, FHITDATA_TYPES.FHITDATA_VECTOR, FDATA_DATASET.FDATA_ALL, v[3], v[4], v[5]);
-                }
+                Record r = Cmds.List[i];
+                if (!r.Marked)
+                    continue;
+                lastRun.Execute(r);
                 OnObjectExecuted?.Invoke(Cmds.Cursor(r));
+                if (r.Type == OBTYPE.IF_GOTO_COMMAND && lastRun.Eval(r.Text(ENUM_FIELD_TYPES.SRC_EXPR, 0)) is double condition && condition != 0)
+                {
+                    int label = Cmds.List.FindIndex(l => l.Type == OBTYPE.LABEL_CMD
+                        && string.Equals(l.Text(ENUM_FIELD_TYPES.ID, 0), r.Text(ENUM_FIELD_TYPES.LABEL_ID, 0), StringComparison.OrdinalIgnoreCase));
+                    if (label >= 0)
+                        i = label - 1;
+                }
             }
             OnEndExecution?.Invoke(1);
             return true;

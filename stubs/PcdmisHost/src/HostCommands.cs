@@ -15,6 +15,8 @@ namespace PcdmisHost
         internal string CreationGuid;
         internal Record Parent;
         internal readonly Dictionary<Tuple<ENUM_FIELD_TYPES, int>, string> Fields = new Dictionary<Tuple<ENUM_FIELD_TYPES, int>, string>();
+        /// <summary>The values the last run gave fields that hold expressions (not saved: the listing keeps the expression).</summary>
+        internal readonly Dictionary<Tuple<ENUM_FIELD_TYPES, int>, string> Values = new Dictionary<Tuple<ENUM_FIELD_TYPES, int>, string>();
         internal readonly Dictionary<Tuple<ENUM_FIELD_TYPES, int>, int> Toggles = new Dictionary<Tuple<ENUM_FIELD_TYPES, int>, int>();
         internal readonly SortedDictionary<Tuple<FHITDATA_TYPES, FDATA_DATASET, int>, double[]> Hits = new SortedDictionary<Tuple<FHITDATA_TYPES, FDATA_DATASET, int>, double[]>();
         internal readonly Dictionary<string, string> Data = new Dictionary<string, string>();
@@ -166,12 +168,14 @@ namespace PcdmisHost
         public bool PutText(string NewVal, ENUM_FIELD_TYPES DataType, int TypeIndex = 0)
         {
             Rec.Fields[Tuple.Create(DataType, TypeIndex)] = NewVal ?? "";
+            Rec.Values.Remove(Tuple.Create(DataType, TypeIndex));
             return true;
         }
 
         public bool SetExpression(string Expression, ENUM_FIELD_TYPES FieldType, int TypeIndex = 0) => PutText(Expression, FieldType, TypeIndex);
 
-        public string GetText(ENUM_FIELD_TYPES DataType, int TypeIndex = 0) => Rec.Text(DataType, TypeIndex) ?? "";
+        public string GetText(ENUM_FIELD_TYPES DataType, int TypeIndex = 0) =>
+            Rec.Values.TryGetValue(Tuple.Create(DataType, TypeIndex), out string value) ? value : Rec.Text(DataType, TypeIndex) ?? "";
 
         public bool SetToggleString(int ToggleIndex, ENUM_FIELD_TYPES DataType, int TypeIndex = 0)
         {

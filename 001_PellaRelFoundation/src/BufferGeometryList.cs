@@ -302,7 +302,7 @@ public class BufferGeometryList : IDisposable, IEnumerable, IEnumerable<BufferGe
 
   private BufferGeometry getitem(int index) {
     IntPtr cPtr = AnyCADPINVOKE.BufferGeometryList_getitem(swigCPtr, index);
-    BufferGeometry ret = (cPtr == IntPtr.Zero) ? null : new BufferGeometry(cPtr, true);
+    BufferGeometry ret = (cPtr == IntPtr.Zero) ? null : new BufferGeometry(cPtr, false);
     if (AnyCADPINVOKE.SWIGPendingException.Pending) throw AnyCADPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -134,8 +134,8 @@ public class Quaternion : global::System.IDisposable {
     return ret;
   }
 
-  public static Quaternion makeFromMatrix4(Matrix3 mat) {
-    Quaternion ret = new Quaternion(AnyCADPINVOKE.Quaternion_makeFromMatrix4(Matrix3.getCPtr(mat)), true);
+  public static Quaternion makeFromMatrix4(Matrix4 mat) {
+    Quaternion ret = new Quaternion(AnyCADPINVOKE.Quaternion_makeFromMatrix4(Matrix4.getCPtr(mat)), true);
     if (AnyCADPINVOKE.SWIGPendingException.Pending) throw AnyCADPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -124,8 +124,10 @@ System.Collections.Generic.ICollection<uint>.Add(uint item) {
   /// </summary>
   static int count_enum(IEnumerable<uint> other) {
     int count = 0;
+    HashSet<uint> seen = new HashSet<uint>();
     foreach (uint item in other)
-      ++count;
+      if (seen.Add(item))
+        ++count;
     return count;
   }
 
@@ -138,13 +140,14 @@ System.Collections.Generic.ICollection<uint>.Add(uint item) {
   }
 
   /// <summary>
-  /// True when as many items of other are found here as this set holds. For {1,2} and [2,3,1], two
+  /// True when as many distinct items of other are found here as this set holds. For {1,2} and [2,3,1], two
   /// hits equal Count 2. An empty set is a subset of anything.
   /// </summary>
   public bool IsSubsetOf(IEnumerable<uint> other) {
     int item_count = 0;
+    HashSet<uint> seen = new HashSet<uint>();
     foreach (uint item in other) {
-      if (this.Contains(item))
+      if (this.Contains(item) && seen.Add(item))
 	++item_count;
     }
     return (item_count == this.Count);

@@ -421,8 +421,14 @@ partial class AnyCADPINVOKE {
   [DllImport("PellaRel_Simulate_NETHost", EntryPoint="CSharp_AnyCADfFoundation_FrameEditor_PreviewTransform___")]
   public static extern bool FrameEditor_PreviewTransform(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
 
+  [DllImport("PellaRel_Simulate_NETHost", EntryPoint="CSharp_AnyCADfFoundation_FrameEditor_PreviewTransformSwigExplicitFrameEditor___")]
+  public static extern bool FrameEditor_PreviewTransformSwigExplicitFrameEditor(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
+
   [DllImport("PellaRel_Simulate_NETHost", EntryPoint="CSharp_AnyCADfFoundation_FrameEditor_ApplyTransform___")]
   public static extern bool FrameEditor_ApplyTransform(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
+
+  [DllImport("PellaRel_Simulate_NETHost", EntryPoint="CSharp_AnyCADfFoundation_FrameEditor_ApplyTransformSwigExplicitFrameEditor___")]
+  public static extern bool FrameEditor_ApplyTransformSwigExplicitFrameEditor(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
 
   /// <summary>
   /// Registers 21 managed delegates as native function pointers. Native code stores these pointers,

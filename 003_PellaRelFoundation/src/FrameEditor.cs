@@ -142,17 +142,17 @@ public class FrameEditor : Editor {
   }
 
   /// <summary>
-  /// Always calls the native entry without an explicit branch. A subclass that overrides this and
-  /// calls base reaches the native implementation directly.
+  /// Calls the explicit FrameEditor version when a subclass overrides this. A subclass that
+  /// overrides this and calls base reaches the native implementation directly.
   /// </summary>
   public virtual bool PreviewTransform(ViewContext ctx, Matrix4 trf) {
-    bool ret = AnyCADPINVOKE.FrameEditor_PreviewTransform(swigCPtr, ViewContext.getCPtr(ctx), Matrix4.getCPtr(trf));
+    bool ret = (SwigDerivedClassHasMethod("PreviewTransform", swigMethodTypes19) ? AnyCADPINVOKE.FrameEditor_PreviewTransformSwigExplicitFrameEditor(swigCPtr, ViewContext.getCPtr(ctx), Matrix4.getCPtr(trf)) : AnyCADPINVOKE.FrameEditor_PreviewTransform(swigCPtr, ViewContext.getCPtr(ctx), Matrix4.getCPtr(trf)));
     if (AnyCADPINVOKE.SWIGPendingException.Pending) throw AnyCADPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual bool ApplyTransform(ViewContext ctx, Matrix4 trf) {
-    bool ret = AnyCADPINVOKE.FrameEditor_ApplyTransform(swigCPtr, ViewContext.getCPtr(ctx), Matrix4.getCPtr(trf));
+    bool ret = (SwigDerivedClassHasMethod("ApplyTransform", swigMethodTypes20) ? AnyCADPINVOKE.FrameEditor_ApplyTransformSwigExplicitFrameEditor(swigCPtr, ViewContext.getCPtr(ctx), Matrix4.getCPtr(trf)) : AnyCADPINVOKE.FrameEditor_ApplyTransform(swigCPtr, ViewContext.getCPtr(ctx), Matrix4.getCPtr(trf)));
     if (AnyCADPINVOKE.SWIGPendingException.Pending) throw AnyCADPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -635,6 +635,7 @@ namespace PellaRel.Forms
 
         public static void MouseDown(Viewer viewer, MouseEventArgs e, System.Windows.Forms.Keys keys)
         {
+            if (viewer == null) return;
             InputEvent input = new InputEvent();
             MapMouseEvent(input, e, keys);
 
@@ -643,6 +644,7 @@ namespace PellaRel.Forms
 
         public static void MouseUp(Viewer viewer, MouseEventArgs e, System.Windows.Forms.Keys keys)
         {
+            if (viewer == null) return;
             InputEvent input = new InputEvent();
             MapMouseEvent(input, e, keys);
 
@@ -670,7 +672,7 @@ namespace PellaRel.Forms
         public static void KeyDown(Viewer viewer, KeyEventArgs e)
         {
             InputEvent input = new InputEvent();
-            ModifyKeys(input, e.KeyCode);
+            ModifyKeys(input, e.KeyData);
             input.SetKey((uint)e.KeyValue);
             viewer.OnKeyDown(input);
         }
@@ -678,7 +680,7 @@ namespace PellaRel.Forms
         public static void KeyUp(Viewer viewer, KeyEventArgs e)
         {
             InputEvent input = new InputEvent();
-            ModifyKeys(input, e.KeyCode);
+            ModifyKeys(input, e.KeyData);
             input.SetKey((uint)e.KeyValue);
             viewer.OnKeyUp(input);
         }

@@ -5,6 +5,7 @@ using GearMaster.Models;
 using MeasureApp.PcDmis.Properties;
 using PCDLRN;
 using System;
+using System.Globalization;
 
 namespace MeasureApp.PcDmis
 {
@@ -285,13 +286,13 @@ namespace MeasureApp.PcDmis
 					// 50*COS(0.7854).
 					if (planeRadius == 0.0)
 					{
-						command.SetExpression("PR*COS(" + (startAngle + angleStep * (double)k).ToString("f4") + ")", ENUM_FIELD_TYPES.THEO_X, 0);
-						command.SetExpression("PR*SIN(" + (startAngle + angleStep * (double)k).ToString("f4") + ")", ENUM_FIELD_TYPES.THEO_Y, 0);
+						command.SetExpression("PR*COS(" + (startAngle + angleStep * (double)k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_X, 0);
+						command.SetExpression("PR*SIN(" + (startAngle + angleStep * (double)k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_Y, 0);
 					}
 					else
 					{
-						command.SetExpression(planeRadius.ToString() + "*COS(" + (startAngle + angleStep * (double)k).ToString("f4") + ")", ENUM_FIELD_TYPES.THEO_X, 0);
-						command.SetExpression(planeRadius.ToString() + "*SIN(" + (startAngle + angleStep * (double)k).ToString("f4") + ")", ENUM_FIELD_TYPES.THEO_Y, 0);
+						command.SetExpression(planeRadius.ToString(CultureInfo.InvariantCulture) + "*COS(" + (startAngle + angleStep * (double)k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_X, 0);
+						command.SetExpression(planeRadius.ToString(CultureInfo.InvariantCulture) + "*SIN(" + (startAngle + angleStep * (double)k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_Y, 0);
 					}
 					command.PutText("0", ENUM_FIELD_TYPES.THEO_Z, 0);
 					command.PutText("0", ENUM_FIELD_TYPES.THEO_I, 0);

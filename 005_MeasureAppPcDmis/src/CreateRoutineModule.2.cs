@@ -200,13 +200,13 @@ namespace MeasureApp.PcDmis
                 // Each entry follows the text layout read by CovertGearPth: tip name, x, y, z,
                 // diameter, u, v, w, probe name.
                 var res = PRBs[0].tipname + ",";
-                res += point.x + ",";
-                res += point.y + ",";
-                res += point.z + ",";
-                res += PRBs[0].diam + ",";
-                res += point.u + ",";
-                res += point.v + ",";
-                res += point.w + ",";
+                res += point.x.ToString(CultureInfo.InvariantCulture) + ",";
+                res += point.y.ToString(CultureInfo.InvariantCulture) + ",";
+                res += point.z.ToString(CultureInfo.InvariantCulture) + ",";
+                res += PRBs[0].diam.ToString(CultureInfo.InvariantCulture) + ",";
+                res += point.u.ToString(CultureInfo.InvariantCulture) + ",";
+                res += point.v.ToString(CultureInfo.InvariantCulture) + ",";
+                res += point.w.ToString(CultureInfo.InvariantCulture) + ",";
                 res += PRBs[0].probename;
                 pointList.Add(res);
             }

@@ -60,9 +60,14 @@ namespace MeasureApp.PcDmis
             }
 
             // This early return is outside the try block, so the finally block's restore and
-            // ShowPcdmis do not run from here. That is why ShowPcdmis is called explicitly.
+            // ShowPcdmis do not run from here. That is why both are done explicitly.
             if (!ValidateHorizontalGearRequirements())
             {
+                if (Simulate && gearData != null)
+                {
+                    if (gearData.Profile != null) gearData.Profile.MeasurementMode = originalProfileMeasurementMode;
+                    if (gearData.Helix != null) gearData.Helix.MeasurementMode = originalHelixMeasurementMode;
+                }
                 ShowPcdmis();
                 return;
             }

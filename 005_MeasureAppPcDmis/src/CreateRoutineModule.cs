@@ -273,8 +273,8 @@ namespace MeasureApp.PcDmis
                 }
                 else
                 {
-                    // Non-vertical placement without multi-probe accepts at most one angled tip.
-                    if (prbsMulti.Length > 1)
+                    // Non-vertical placement without multi-probe needs at least one angled tip.
+                    if (prbsMulti.Length == 0)
                     {
                         StyledMessageBox.Show(
                             Resources.Routine_AddAngleTips,

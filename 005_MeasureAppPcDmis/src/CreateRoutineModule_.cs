@@ -335,7 +335,12 @@ namespace MeasureApp.PcDmis
                 // written with 4 decimals. For example a diameter of 80 gives "40.0000".
                 if (gearData.Parameter.FlankDirection != "Straight")
                 {
-                    FeatCmd.PutText((gearData.Helix.Diameter.Value / 2).ToString("f4"), ENUM_FIELD_TYPES.RADIUS_TYPE, 1000001);
+                    double helixRadius = gearData.Helix.Diameter.Value / 2;
+                    if (units == Units.Inch)
+                    {
+                        helixRadius /= 25.4;
+                    }
+                    FeatCmd.PutText(helixRadius.ToString("f4"), ENUM_FIELD_TYPES.RADIUS_TYPE, 1000001);
                 }
                 // The initial direction is the unit vector from the start point i to the end point
                 // j. For example a difference of (3, 0, 4) has length 5, giving (0.6, 0, 0.8). If

@@ -230,9 +230,9 @@ namespace MeasureApp.PcDmis
                     mainCmd.PutText("0", PCDLRN.ENUM_FIELD_TYPES.N_HITS, 0);
                 mainCmd.PutText("0", PCDLRN.ENUM_FIELD_TYPES.N_CONTROLPOINTS, 0);
                 // Radius is half the helix diameter, written with four decimals; a diameter of 40
-                // gives "20.0000".
+                // gives "20.0000". Inch output divides it by 25.4 like the coordinates.
                 if (gearData.Parameter.FlankDirection != "Straight")
-                    mainCmd.PutText((gearData.Helix.Diameter.Value / 2).ToString("f4"), PCDLRN.ENUM_FIELD_TYPES.RADIUS_TYPE, 1000001);
+                    mainCmd.PutText((gearData.Helix.Diameter.Value / 2 / (units == Units.English ? 25.4 : 1.0)).ToString("f4"), PCDLRN.ENUM_FIELD_TYPES.RADIUS_TYPE, 1000001);
                 // Initial direction is the unit vector from the scan start to its end. For a start
                 // (0,0,0) and end (0,0,5), this gives (0,0,1). If start and end coincide, the
                 // length is zero and the components become NaN rather than throwing.

@@ -23,6 +23,8 @@ namespace MeasureApp.PcDmis
 
         private bool _pitchStart;
         private string _notRunningMessage;
+        private readonly object _saveLock = new object();
+        private Task _saveTask = Task.FromResult(0);
 
         public OuputDataToJsonModule()
         {
@@ -139,24 +141,37 @@ namespace MeasureApp.PcDmis
 
             // The path is copied into a local before the lambda captures it.
             string filePath = _currentFilePath;
-            // Serialisation and writing happen on a thread-pool task. Errors are only logged, and
-            // the caller cannot wait for or observe the result.
-            Task.Run(() =>
+            // Serialisation happens on the calling thread; writing happens on thread-pool tasks
+            // run one after another in call order. Errors are only logged, and the caller cannot
+            // wait for or observe the result.
+            string jsonString;
+            try
             {
-                try
+                // Null properties are left out of the file, not written as null.
+                jsonString = JsonConvert.SerializeObject(GearData, Formatting.Indented, new JsonSerializerSettings
                 {
-                    // Null properties are left out of the file, not written as null.
-                    var jsonString = JsonConvert.SerializeObject(GearData, Formatting.Indented, new JsonSerializerSettings
+                    NullValueHandling = NullValueHandling.Ignore
+                });
+            }
+            catch (Exception ex)
+            {
+                LogViewerUtil.Log("SaveParametersToJson error: " + ex.Message, LogViewerSeverity.Error);
+                return;
+            }
+            lock (_saveLock)
+            {
+                _saveTask = _saveTask.ContinueWith(_ =>
+                {
+                    try
                     {
-                        NullValueHandling = NullValueHandling.Ignore
-                    });
-                    File.WriteAllText(filePath, jsonString);
-                }
-                catch (Exception ex)
-                {
-                    LogViewerUtil.Log("SaveParametersToJson error: " + ex.Message, LogViewerSeverity.Error);
-                }
-            });
+                        File.WriteAllText(filePath, jsonString);
+                    }
+                    catch (Exception ex)
+                    {
+                        LogViewerUtil.Log("SaveParametersToJson error: " + ex.Message, LogViewerSeverity.Error);
+                    }
+                }, TaskScheduler.Default);
+            }
         }
 
         private bool ValidateLicense()
@@ -332,7 +347,7 @@ namespace MeasureApp.PcDmis
                         LogViewerUtil.Log("An error occurred during the process of obtaining the pitch measurement points!", LogViewerSeverity.Error);
                         return;
                     }
-                    // Saves after every measuring height. Each save runs on a worker thread, so
+                    // Saves after every measuring height. Each write runs on a worker thread, so
                     // this method returns before the file is written.
                     SaveParametersToJson(_partProgramSetPath, _gearData);
                 }

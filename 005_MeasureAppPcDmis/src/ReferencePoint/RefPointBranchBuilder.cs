@@ -238,7 +238,7 @@ namespace MeasureApp.PcDmis.ReferencePoint
                 var vdp1k = _idAllocator.Allocate("VDP1K");
 
                 InsertLabel(commands, "FINDFLANK1");
-                InsertMovePointExpr(commands, safeR, $"({rTip}*SIN(DEG2RAD({ANG})))", probeZ);
+                InsertMovePointExpr(commands, $"({safeR}*COS(DEG2RAD({ANG})))", $"({safeR}*SIN(DEG2RAD({ANG})))", probeZ);
                 InsertAssignment(commands, vdp1i, $"({sgn}*COS(DEG2RAD({ANG})))");
                 InsertAssignment(commands, vdp1j, $"({sgn}*SIN(DEG2RAD({ANG})))");
                 InsertAssignment(commands, vdp1k, "0");
@@ -334,7 +334,7 @@ namespace MeasureApp.PcDmis.ReferencePoint
 
                 // Back off along the radial direction to the safe radius, then rise to the
                 // clearance plane before the shared tail.
-                InsertMovePointExpr(commands, safeR, $"({vdpy}+(-1.00000*{vdpi})*{backScan})", probeZ);
+                InsertMovePointExpr(commands, $"({safeR}*{vdpi})", $"({safeR}*{vdpj})", probeZ);
                 commands.Add(OBTYPE.MOVE_CLEARP, true).Marked = true;
                 commands.InsertionPointAfter(commands.LastCommand);
 
@@ -362,7 +362,7 @@ namespace MeasureApp.PcDmis.ReferencePoint
                 var probe2 = _idAllocator.Allocate("DCCPROBE2");
                 // Pass 2 probes a quarter of the finest pass-1 step beyond the final pass-1 angle.
                 InsertAssignment(commands, ANG, $"{ANG}+({attachGuess})*{scanStep4}");
-                InsertMovePointExpr(commands, safeR, $"({rTip}*SIN(DEG2RAD({ANG})))", probeZ);
+                InsertMovePointExpr(commands, $"({safeR}*COS(DEG2RAD({ANG})))", $"({safeR}*SIN(DEG2RAD({ANG})))", probeZ);
                 InsertAssignment(commands, vdp1i, $"({sgnLit}*COS(DEG2RAD({ANG})))");
                 InsertAssignment(commands, vdp1j, $"({sgnLit}*SIN(DEG2RAD({ANG})))");
                 InsertAssignment(commands, vdp1k, "0");
@@ -417,7 +417,8 @@ namespace MeasureApp.PcDmis.ReferencePoint
                 };
                 InsertBoundVectorPoint(commands, probe3, verify3);
 
-                InsertMovePointExpr(commands, safeR, $"({ANGpitr}+{rootSin}*{backScan})", probeZ);
+                var rVerify = $"SQRT({probe3}.X*{probe3}.X+{probe3}.Y*{probe3}.Y)";
+                InsertMovePointExpr(commands, $"({safeR}*{probe3}.X/{rVerify})", $"({safeR}*{probe3}.Y/{rVerify})", probeZ);
                 commands.Add(OBTYPE.MOVE_CLEARP, true).Marked = true;
                 commands.InsertionPointAfter(commands.LastCommand);
 

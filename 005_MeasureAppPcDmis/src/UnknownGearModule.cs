@@ -525,6 +525,7 @@ namespace MeasureApp.PcDmis
             catch (Exception ex)
             {
                 LogViewerUtil.Log(ex.Message, LogViewerSeverity.Error);
+                throw;
             }
         }
 

@@ -44,6 +44,8 @@ namespace CytaVik.CustomCommands
     private string _debugLogPath;
     private readonly ConcurrentQueue<string> _logQueue = new ConcurrentQueue<string>();
     private System.Threading.Timer _flushTimer;
+    private readonly object _saveLock = new object();
+    private System.Threading.Tasks.Task _saveTask = System.Threading.Tasks.Task.FromResult(0);
     private PCDLRN.Application _pcdmisApp;
     private PCDLRN.PartProgram _activePartProgram;
     private Units _units { get; set; } = Units.MM;
@@ -555,26 +557,37 @@ namespace CytaVik.CustomCommands
       if (string.IsNullOrEmpty(_currentFilePath)) return;
 
       string filePath = _currentFilePath;
-      // The serialization runs on a thread-pool task against the live model, so the model can
-      // still be changing while it is written out. Saves that run close together may finish in any
-      // order, and the last one to finish wins.
-      System.Threading.Tasks.Task.Run(() =>
+      // The model is serialized on the calling thread. Only the file write runs in the
+      // background, and writes are queued so they finish in the order the saves were made.
+      string str;
+      try
       {
-        try
+        // Null members are left out of the file. This lets RegularDimensions, which is cleared
+        // to null at session start, disappear from the JSON until a dimension is collected.
+        str = Newtonsoft.Json.JsonConvert.SerializeObject(GearData, Newtonsoft.Json.Formatting.Indented, new Newtonsoft.Json.JsonSerializerSettings
         {
-          // Null members are left out of the file. This lets RegularDimensions, which is cleared
-          // to null at session start, disappear from the JSON until a dimension is collected.
-          var str = Newtonsoft.Json.JsonConvert.SerializeObject(GearData, Newtonsoft.Json.Formatting.Indented, new Newtonsoft.Json.JsonSerializerSettings
+          NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore
+        });
+      }
+      catch (Exception ex)
+      {
+        logger.Warn("SaveParametersToJson error: " + ex.Message, CommonUtils.LogViewer.LogViewerSeverity.Error);
+        return;
+      }
+      lock (_saveLock)
+      {
+        _saveTask = _saveTask.ContinueWith(_ =>
+        {
+          try
           {
-            NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore
-          });
-          File.WriteAllText(filePath, str);
-        }
-        catch (Exception ex)
-        {
-          logger.Warn("SaveParametersToJson error: " + ex.Message, CommonUtils.LogViewer.LogViewerSeverity.Error);
-        }
-      });
+            File.WriteAllText(filePath, str);
+          }
+          catch (Exception ex)
+          {
+            logger.Warn("SaveParametersToJson error: " + ex.Message, CommonUtils.LogViewer.LogViewerSeverity.Error);
+          }
+        });
+      }
     }
     private void OuputDataToJson(PCDLRN.Command Command)
     {

@@ -284,9 +284,9 @@ namespace GearReportExporter
                     _CmdGear = commands.Item("GEARROTATE");
                     _CmdGear.Next();
                     // Writes the angle with four decimals, for example 12.345678 becomes
-                    // "12.3457". ToString uses the current culture, so on some machines the
-                    // decimal separator is a comma.
-                    b = _CmdGear.PutText(r.ToString("f4"), PCDLRN.ENUM_FIELD_TYPES.F_OFFSET, 0); // only for F_OFFSET
+                    // "12.3457". ToString uses the invariant culture, so the decimal separator
+                    // is always a dot.
+                    b = _CmdGear.PutText(r.ToString("f4", CultureInfo.InvariantCulture), PCDLRN.ENUM_FIELD_TYPES.F_OFFSET, 0); // only for F_OFFSET
                     // Refreshes the part so the changed offset takes effect in the program.
                     _pcdmisApp.ActivePartProgram.RefreshPart();
                     return true;

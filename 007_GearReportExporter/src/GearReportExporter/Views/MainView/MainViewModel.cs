@@ -226,7 +226,6 @@ namespace GearReportExporter.Views.MainView
                 PathPanelVisibility = Visibility.Visible;
                 OkButtonVisibility = Visibility.Visible;
                 ExePathTextBox = "";
-                dispatcher.BeginInvoke(DispatcherPriority.Render, new Action(RaiseWindowClose));
                 return;
             }
 
@@ -238,7 +237,6 @@ namespace GearReportExporter.Views.MainView
                 PathPanelVisibility = Visibility.Visible;
                 OkButtonVisibility = Visibility.Visible;
                 ExePathTextBox = currentPath;
-                dispatcher.BeginInvoke(DispatcherPriority.Render, new Action(RaiseWindowClose));
                 return;
             }
 

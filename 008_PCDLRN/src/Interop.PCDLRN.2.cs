@@ -451,7 +451,7 @@ namespace PCDLRN
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[PreserveSig]
 		[return: MarshalAs(UnmanagedType.Interface)]
-		Section _Item([MarshalAs(UnmanagedType.Struct), In]object StringOrNumber);
+		BundledStation _Item([MarshalAs(UnmanagedType.Struct), In]object StringOrNumber);
 	}
 	#endregion
 }

@@ -10,6 +10,7 @@ using GearMaster;
 using GearMaster.Models;
 using Infrastructure.CurveFitRule;
 using System;
+using System.Globalization;
 
 namespace MeasureApp.PcDmis
 {
@@ -365,15 +366,15 @@ namespace MeasureApp.PcDmis
                     {
                         // The angle is written into the expression as a radians literal rounded to
                         // 4 decimals. PR is resolved by PC-DMIS at run time.
-                        command.SetExpression("PR*COS(" + (angle + angleStep * i).ToString("f4") + ")", PCDLRN.ENUM_FIELD_TYPES.THEO_X);
-                        command.SetExpression("PR*SIN(" + (angle + angleStep * i).ToString("f4") + ")", PCDLRN.ENUM_FIELD_TYPES.THEO_Y);
+                        command.SetExpression("PR*COS(" + (angle + angleStep * i).ToString("f4", CultureInfo.InvariantCulture) + ")", PCDLRN.ENUM_FIELD_TYPES.THEO_X);
+                        command.SetExpression("PR*SIN(" + (angle + angleStep * i).ToString("f4", CultureInfo.InvariantCulture) + ")", PCDLRN.ENUM_FIELD_TYPES.THEO_Y);
                     }
                     else
                     {
                         // A fixed radius is written in as a number, so every hit lies on a circle
                         // of that radius around the current origin.
-                        command.SetExpression(radius.ToString() + "*COS(" + (angle + angleStep * i).ToString("f4") + ")", PCDLRN.ENUM_FIELD_TYPES.THEO_X);
-                        command.SetExpression(radius.ToString() + "*SIN(" + (angle + angleStep * i).ToString("f4") + ")", PCDLRN.ENUM_FIELD_TYPES.THEO_Y);
+                        command.SetExpression(radius.ToString(CultureInfo.InvariantCulture) + "*COS(" + (angle + angleStep * i).ToString("f4", CultureInfo.InvariantCulture) + ")", PCDLRN.ENUM_FIELD_TYPES.THEO_X);
+                        command.SetExpression(radius.ToString(CultureInfo.InvariantCulture) + "*SIN(" + (angle + angleStep * i).ToString("f4", CultureInfo.InvariantCulture) + ")", PCDLRN.ENUM_FIELD_TYPES.THEO_Y);
                     }
                     command.PutText("0", PCDLRN.ENUM_FIELD_TYPES.THEO_Z);
                     command.PutText("0", PCDLRN.ENUM_FIELD_TYPES.THEO_I);

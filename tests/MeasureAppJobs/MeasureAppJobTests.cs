@@ -114,6 +114,15 @@ namespace ScientificComputing.Tests.MeasureAppJobs
             Assert.NotEmpty(scan);
             Assert.All(scan, p => Assert.InRange(Math.Sqrt(p.reafld[0] * p.reafld[0] + p.reafld[1] * p.reafld[1]), 21.3, 25.9));
             Assert.Contains(points, p => p.featureName == "LEA_ML01(1)");
+
+            // A horizontal gear without the options it needs is refused before any path, and the dry
+            // run gives back the measurement modes it forces to "Defined".
+            GearDataModel horizontal = Gear("HelicalGear");
+            horizontal.MeasurementConfig.GearPlacement = "Horizontal";
+            horizontal.Profile.MeasurementMode = horizontal.Helix.MeasurementMode = "Normal";
+            using (new DialogAnswerer())
+                Assert.Empty(host.GenerateSimulationPathAsync(horizontal).Result);
+            Assert.Equal(new[] { "Normal", "Normal" }, new[] { horizontal.Profile.MeasurementMode, horizontal.Helix.MeasurementMode });
         }
 
         [Fact]
@@ -127,6 +136,12 @@ namespace ScientificComputing.Tests.MeasureAppJobs
             // Top plane, centre circle, and the four points of the FourPoint strategy.
             Assert.Equal(new[] { "GMTRPT1", "Plane1", "Circle1", "A1", "Point1", "Point2", "Point3", "Point4" },
                 Listing(Path.Combine(dir, "UnknownGear.PRG"), "FIELD\tID\t", 3).Where(id => id.Length > 0));
+
+            // A probe without tips leaves the routine unbuilt, and the run fails.
+            GearDataModel noProbe = Gear("UnknownGear");
+            noProbe.MeasurementConfig.Probe1Name = "NOPROBE";
+            using (new DialogAnswerer())
+                Assert.False(host.CreateRoutineAsync(Path.Combine(dir, "NoProbe.PRG"), "NoProbe", CancellationToken.None, noProbe).Result.Item1);
         }
 
         // Premium: the run follows the operator's answer to REFTOOTHOPTION (the host's "Input\" setting);

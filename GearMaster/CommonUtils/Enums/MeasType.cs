@@ -1,6 +1,6 @@
 namespace CommonUtils.Enums
 {
-    // What a scan measures. CreateRoutineModule.3 passes Profile or Helix; the emitters test the
+    // What a scan measures. CreateRoutine passes Profile or Helix; the emitters test the
     // profile case under their own names (its cut plane is +Z) and the helix case as d3.
     public enum MeasType
     {

@@ -2,7 +2,7 @@ namespace CommonUtils.Enums
 {
     // Output form of the generated program. CreateRoutineModule sets only Premium or Standard
     // (from MeasurementConfig.PremiumEdition). The standard edition "keeps its earlier program
-    // output unchanged" (CreateRoutineModule.8): it is value 1 under its older names (PCMeasure1,
+    // output unchanged" (CreateRoutineModule.ProgramCommands): it is value 1 under its older names (PCMeasure1,
     // PCDMIS_RPT, LEGACY, CMM), with no auto-measure label, no alignment prompt and the two fixed
     // reference points. The premium names PCDMIS2023 and TZJ add the newer steps.
     public enum PCType

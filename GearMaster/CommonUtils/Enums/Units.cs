@@ -1,9 +1,9 @@
 namespace CommonUtils.Enums
 {
     // Length unit of a gear program. The files use several spellings for the same two units;
-    // every spelling is an alias of one value. "Mertic" is the spelling CreateRoutineModule.16
-    // converts positions to inches under, like "imperial" (.13) and "English" (MultiHelix), so it
-    // is an alias of INCH. Compare by value; the name returned by ToString() is any alias.
+    // every spelling is an alias of one value. "Mertic" is the spelling CreatBasicScanMulti422
+    // converts positions to inches under, like "imperial" (CreatBasicScanMulti) and "English"
+    // (CreatBasicScanMultiHelix), so it is an alias of INCH. Compare by value; the name returned by ToString() is any alias.
     public enum Units
     {
         MM = 0,

@@ -1,6 +1,0 @@
-namespace MeasureApp.PcDmis
-{
-	public partial class CreateRoutineModule
-	{
-	}
-}

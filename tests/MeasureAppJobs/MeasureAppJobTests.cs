@@ -17,7 +17,7 @@ namespace ScientificComputing.Tests.MeasureAppJobs
 {
     // The jobs of the PC-DMIS module as the main program runs them: PcdmisApplicationHost over the
     // host stand-in (one shared application, so these run one at a time with the other host tests),
-    // with the sample gears and probe folder that ship with the start (005_MeasureAppPcDmis/start/samples).
+    // with the sample gears and probe folder that ship with the start (MeasureApp.PcDmis/start/samples).
     [Collection("PcdmisHost")]
     public class MeasureAppJobTests : IDisposable
     {

@@ -77,7 +77,7 @@ namespace MeasureApp.PcDmis
                     // diameter, I, J, K, probe name. Position and vector are both sign-flipped, so
                     // a tip at (10, 0, -150) is stored as "…,-10,0,150,…". Consumers parse this
                     // layout by position, so field order must not change.
-                    var xyzStr = ID + "," + (-XYZ.X).ToString() + "," + (-XYZ.Y).ToString() + "," + (-XYZ.Z).ToString() + "," + diam.ToString() + "," + (-IJK.I).ToString() + "," + (-IJK.J).ToString() + "," + (-IJK.K).ToString() + "," + ProbName;
+                    var xyzStr = ID + "," + (-XYZ.X).ToString(CultureInfo.InvariantCulture) + "," + (-XYZ.Y).ToString(CultureInfo.InvariantCulture) + "," + (-XYZ.Z).ToString(CultureInfo.InvariantCulture) + "," + diam.ToString(CultureInfo.InvariantCulture) + "," + (-IJK.I).ToString(CultureInfo.InvariantCulture) + "," + (-IJK.J).ToString(CultureInfo.InvariantCulture) + "," + (-IJK.K).ToString(CultureInfo.InvariantCulture) + "," + ProbName;
                     tipStr.Add(xyzStr);
 
                     if (gearData.MeasurementConfig.GearPlacement == "Vertical")
@@ -220,12 +220,12 @@ namespace MeasureApp.PcDmis
                         if (IsVerticalShank(iJK2))
                         {
                             SingleProbeDiam2 = diam3;
-                            list3.Add(iD + "," + (-xYZ.X).ToString() + "," + (-xYZ.Y).ToString() + "," + (-xYZ.Z).ToString() + "," + diam3.ToString() + "," + (-iJK2.I).ToString() + "," + (-iJK2.J).ToString() + "," + (-iJK2.K).ToString() + "," + prb2Name);
+                            list3.Add(iD + "," + (-xYZ.X).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Y).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Z).ToString(CultureInfo.InvariantCulture) + "," + diam3.ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.I).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.J).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.K).ToString(CultureInfo.InvariantCulture) + "," + prb2Name);
                         }
                         else
                         {
                             MultiProbeDiam2 = diam3;
-                            list4.Add(iD + "," + (-xYZ.X).ToString() + "," + (-xYZ.Y).ToString() + "," + (-xYZ.Z).ToString() + "," + diam3.ToString() + "," + (-iJK2.I).ToString() + "," + (-iJK2.J).ToString() + "," + (-iJK2.K).ToString() + "," + prb2Name);
+                            list4.Add(iD + "," + (-xYZ.X).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Y).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Z).ToString(CultureInfo.InvariantCulture) + "," + diam3.ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.I).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.J).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.K).ToString(CultureInfo.InvariantCulture) + "," + prb2Name);
                         }
                     }
                     ProbeDialogHelper.HideProbeBox();

@@ -3,6 +3,7 @@ using GearMaster.Models;
 using GearMaster.Services;
 using Newtonsoft.Json;
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -685,9 +686,9 @@ namespace MeasureApp.PcDmis
                     double.TryParse(val1, out double value2);
 
                     // 轴向取反（测头坐标系差异）球心指向触点方向取反 就是触点在球心的哪个方向
-                    tipStr.Add(tipName + "," + (-point.X).ToString() + "," + (-point.Y).ToString()
-                        + "," + (-point.Z).ToString() + "," + dia + "," + (-ijk.I).ToString()
-                        + "," + (-ijk.J).ToString() + "," + (-ijk.K).ToString() + "," + ProbName);
+                    tipStr.Add(tipName + "," + (-point.X).ToString(CultureInfo.InvariantCulture) + "," + (-point.Y).ToString(CultureInfo.InvariantCulture)
+                        + "," + (-point.Z).ToString(CultureInfo.InvariantCulture) + "," + dia.ToString(CultureInfo.InvariantCulture) + "," + (-ijk.I).ToString(CultureInfo.InvariantCulture)
+                        + "," + (-ijk.J).ToString(CultureInfo.InvariantCulture) + "," + (-ijk.K).ToString(CultureInfo.InvariantCulture) + "," + ProbName);
 
                     // 杆审计以 IJK（探针轴方向）为准：K≈1 视为竖直杆（多为 A0B0，但 A1B0/A0B1 等与具体机型/选型有关，取向与标签无严格对应）。
                     if (IsVerticalShank(ijk))
@@ -698,47 +699,47 @@ namespace MeasureApp.PcDmis
                             // or named T1A0B0/TIP1 fills my_V, and later candidates are ignored.
                             if (my_V.Count < 1)
                             {
-                                my_V.Add(tipName + "," + (-point.X).ToString() + "," + (-point.Y).ToString()
-                                    + "," + (-point.Z).ToString() + "," + dia + "," + (-ijk.I).ToString()
-                                    + "," + (-ijk.J).ToString() + "," + (-ijk.K).ToString() + "," + ProbName);
+                                my_V.Add(tipName + "," + (-point.X).ToString(CultureInfo.InvariantCulture) + "," + (-point.Y).ToString(CultureInfo.InvariantCulture)
+                                    + "," + (-point.Z).ToString(CultureInfo.InvariantCulture) + "," + dia.ToString(CultureInfo.InvariantCulture) + "," + (-ijk.I).ToString(CultureInfo.InvariantCulture)
+                                    + "," + (-ijk.J).ToString(CultureInfo.InvariantCulture) + "," + (-ijk.K).ToString(CultureInfo.InvariantCulture) + "," + ProbName);
                             }
                         }
                         else if (my_V.Count < 1)
                         {
-                            my_V.Add(tipName + "," + (-point.X).ToString() + "," + (-point.Y).ToString()
-                                + "," + (-point.Z).ToString() + "," + dia + "," + (-ijk.I).ToString()
-                                + "," + (-ijk.J).ToString() + "," + (-ijk.K).ToString() + "," + ProbName);
+                            my_V.Add(tipName + "," + (-point.X).ToString(CultureInfo.InvariantCulture) + "," + (-point.Y).ToString(CultureInfo.InvariantCulture)
+                                + "," + (-point.Z).ToString(CultureInfo.InvariantCulture) + "," + dia.ToString(CultureInfo.InvariantCulture) + "," + (-ijk.I).ToString(CultureInfo.InvariantCulture)
+                                + "," + (-ijk.J).ToString(CultureInfo.InvariantCulture) + "," + (-ijk.K).ToString(CultureInfo.InvariantCulture) + "," + ProbName);
                         }
                     }
                     else if (tipName.Contains("T1A0B0") || tipName.Contains("TIP1"))
                     {
                         if (my_V.Count < 1)
                         {
-                            my_V.Add(tipName + "," + (-point.X).ToString() + "," + (-point.Y).ToString()
-                                + "," + (-point.Z).ToString() + "," + dia + "," + (-ijk.I).ToString()
-                                + "," + (-ijk.J).ToString() + "," + (-ijk.K).ToString() + "," + ProbName);
+                            my_V.Add(tipName + "," + (-point.X).ToString(CultureInfo.InvariantCulture) + "," + (-point.Y).ToString(CultureInfo.InvariantCulture)
+                                + "," + (-point.Z).ToString(CultureInfo.InvariantCulture) + "," + dia.ToString(CultureInfo.InvariantCulture) + "," + (-ijk.I).ToString(CultureInfo.InvariantCulture)
+                                + "," + (-ijk.J).ToString(CultureInfo.InvariantCulture) + "," + (-ijk.K).ToString(CultureInfo.InvariantCulture) + "," + ProbName);
                         }
                     }
                     else if (value2 != 0)
                     {
-                        my_M.Add(tipName + "," + (-point.X).ToString() + "," + (-point.Y).ToString()
-                            + "," + (-point.Z).ToString() + "," + dia + "," + (-ijk.I).ToString()
-                            + "," + (-ijk.J).ToString() + "," + (-ijk.K).ToString() + "," + ProbName);
+                        my_M.Add(tipName + "," + (-point.X).ToString(CultureInfo.InvariantCulture) + "," + (-point.Y).ToString(CultureInfo.InvariantCulture)
+                            + "," + (-point.Z).ToString(CultureInfo.InvariantCulture) + "," + dia.ToString(CultureInfo.InvariantCulture) + "," + (-ijk.I).ToString(CultureInfo.InvariantCulture)
+                            + "," + (-ijk.J).ToString(CultureInfo.InvariantCulture) + "," + (-ijk.K).ToString(CultureInfo.InvariantCulture) + "," + ProbName);
                     }
                     else if (value1 != 0)
                     {
                         if (gearData.MeasurementConfig.ProbeMode != "Fixed Probe")
                         {
-                            my_M.Add(tipName + "," + (-point.X).ToString() + "," + (-point.Y).ToString()
-                                + "," + (-point.Z).ToString() + "," + dia + "," + (-ijk.I).ToString()
-                                + "," + (-ijk.J).ToString() + "," + (-ijk.K).ToString() + "," + ProbName);
+                            my_M.Add(tipName + "," + (-point.X).ToString(CultureInfo.InvariantCulture) + "," + (-point.Y).ToString(CultureInfo.InvariantCulture)
+                                + "," + (-point.Z).ToString(CultureInfo.InvariantCulture) + "," + dia.ToString(CultureInfo.InvariantCulture) + "," + (-ijk.I).ToString(CultureInfo.InvariantCulture)
+                                + "," + (-ijk.J).ToString(CultureInfo.InvariantCulture) + "," + (-ijk.K).ToString(CultureInfo.InvariantCulture) + "," + ProbName);
                         }
                     }
                     else
                     {
-                        my_M.Add(tipName + "," + (-point.X).ToString() + "," + (-point.Y).ToString()
-                            + "," + (-point.Z).ToString() + "," + dia + "," + (-ijk.I).ToString()
-                            + "," + (-ijk.J).ToString() + "," + (-ijk.K).ToString() + "," + ProbName);
+                        my_M.Add(tipName + "," + (-point.X).ToString(CultureInfo.InvariantCulture) + "," + (-point.Y).ToString(CultureInfo.InvariantCulture)
+                            + "," + (-point.Z).ToString(CultureInfo.InvariantCulture) + "," + dia.ToString(CultureInfo.InvariantCulture) + "," + (-ijk.I).ToString(CultureInfo.InvariantCulture)
+                            + "," + (-ijk.J).ToString(CultureInfo.InvariantCulture) + "," + (-ijk.K).ToString(CultureInfo.InvariantCulture) + "," + ProbName);
                     }
                 }
                 // The probe dialog is hidden only after every tip was read without error.

@@ -40,12 +40,11 @@ namespace MeasureApp.PcDmis
                     return;
                 }
                 Tips tips = PcdmisApp.ActivePartProgram.Probes.Item(ProbName).Tips;
-                var fullName = PcdmisApp.ActivePartProgram.Probes.Item(ProbName).FullName;
                 string prb2Name = gearData.MeasurementConfig.Probe2Name;
-                List<string> list = new List<string>();
-                List<string> list2 = new List<string>();
-                List<string> list3 = new List<string>();
-                List<string> list4 = new List<string>();
+                List<string> verticalTips = new List<string>();
+                List<string> multiTips = new List<string>();
+                List<string> verticalTips2 = new List<string>();
+                List<string> multiTips2 = new List<string>();
                 for (int i = 1; i <= tips.Count; i++)
                 {
                     PointData XYZ = tips.Item(i).XYZ;
@@ -89,39 +88,39 @@ namespace MeasureApp.PcDmis
                             if (result != 0.0)
                             {
                                 SingleProbeDiam2 = diam;
-                                list3.Add(xyzStr);
+                                verticalTips2.Add(xyzStr);
                             }
                             else if (ID.Contains("T1A0B0") || ID.Contains("TIP1"))
                             {
                                 SingleProbeDiam = diam;
                                 // Only the first vertical tip is kept. Later matches still update
                                 // the diameter but are not added.
-                                if (list.Count < 1)
+                                if (verticalTips.Count < 1)
                                 {
-                                    list.Add(xyzStr);
+                                    verticalTips.Add(xyzStr);
                                 }
                             }
                             else
                             {
                                 SingleProbeDiam = diam;
-                                if (list.Count < 1)
+                                if (verticalTips.Count < 1)
                                 {
-                                    list.Add(xyzStr);
+                                    verticalTips.Add(xyzStr);
                                 }
                             }
                         }
                         else if (ID.Contains("T1A0B0") || ID.Contains("TIP1"))
                         {
                             SingleProbeDiam = diam;
-                            if (list.Count < 1)
+                            if (verticalTips.Count < 1)
                             {
-                                list.Add(xyzStr);
+                                verticalTips.Add(xyzStr);
                             }
                         }
                         else if (result2 != 0.0)
                         {
                             MultiProbeDiam = diam;
-                            list2.Add(xyzStr);
+                            multiTips.Add(xyzStr);
                         }
                         else if (result != 0.0)
                         {
@@ -130,18 +129,18 @@ namespace MeasureApp.PcDmis
                             if (gearData.MeasurementConfig.ProbeMode != "Fixed Probe")
                             {
                                 MultiProbeDiam = diam;
-                                list2.Add(xyzStr);
+                                multiTips.Add(xyzStr);
                             }
                             else
                             {
                                 MultiProbeDiam2 = diam;
-                                list4.Add(xyzStr);
+                                multiTips2.Add(xyzStr);
                             }
                         }
                         else
                         {
                             MultiProbeDiam = diam;
-                            list2.Add(xyzStr);
+                            multiTips.Add(xyzStr);
                         }
                     }
                     else if (gearData.MeasurementConfig.ProbeMode == "Fixed Probe")
@@ -152,34 +151,34 @@ namespace MeasureApp.PcDmis
                         if (IsVerticalShank(IJK) && ID == "TIP1")
                         {
                             SingleProbeDiam = diam;
-                            if (list.Count < 1)
+                            if (verticalTips.Count < 1)
                             {
-                                list.Add(xyzStr);
+                                verticalTips.Add(xyzStr);
                             }
                         }
                         else if (ID == "TIP2" || ID == "TIP3" || ID == "TIP4" || ID == "TIP5")
                         {
                             MultiProbeDiam = diam;
-                            list2.Add(xyzStr);
+                            multiTips.Add(xyzStr);
                         }
                         else if (ID == "TIP6" || ID == "TIP7" || ID == "TIP8" || ID == "TIP9")
                         {
                             MultiProbeDiam2 = diam;
-                            list4.Add(xyzStr);
+                            multiTips2.Add(xyzStr);
                         }
                     }
                     else if (IsVerticalShank(IJK) && ID == "T1A0B0")
                     {
                         SingleProbeDiam = diam;
-                        if (list.Count < 1)
+                        if (verticalTips.Count < 1)
                         {
-                            list.Add(xyzStr);
+                            verticalTips.Add(xyzStr);
                         }
                     }
                     else if (ID == "T1A90B0" || ID == "T1A90B180" || ID == "T1A90B-180")
                     {
                         MultiProbeDiam = diam;
-                        list2.Add(xyzStr);
+                        multiTips.Add(xyzStr);
                     }
                 }
 
@@ -188,9 +187,6 @@ namespace MeasureApp.PcDmis
                 if (!string.IsNullOrEmpty(ProbeArm))
                 {
                     tips = PcdmisApp.ActivePartProgram.Probes.Item(ProbeArm).Tips;
-                    var fullName2 = PcdmisApp.ActivePartProgram.Probes.Item(ProbeArm).FullName;
-                    List<string> list5 = new List<string>();
-                    List<string> list6 = new List<string>();
                     for (int j = 1; j <= tips.Count; j++)
                     {
                         PointData iJK = tips.Item(j).IJK;
@@ -210,7 +206,6 @@ namespace MeasureApp.PcDmis
                     !string.Equals(gearData.MeasurementConfig.GearPlacement, "Horizontal", StringComparison.OrdinalIgnoreCase))
                 {
                     tips = PcdmisApp.ActivePartProgram.Probes.Item(prb2Name).Tips;
-                    var fullName3 = PcdmisApp.ActivePartProgram.Probes.Item(prb2Name).FullName;
                     for (int k = 1; k <= tips.Count; k++)
                     {
                         PointData xYZ = tips.Item(k).XYZ;
@@ -220,12 +215,12 @@ namespace MeasureApp.PcDmis
                         if (IsVerticalShank(iJK2))
                         {
                             SingleProbeDiam2 = diam3;
-                            list3.Add(iD + "," + (-xYZ.X).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Y).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Z).ToString(CultureInfo.InvariantCulture) + "," + diam3.ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.I).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.J).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.K).ToString(CultureInfo.InvariantCulture) + "," + prb2Name);
+                            verticalTips2.Add(iD + "," + (-xYZ.X).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Y).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Z).ToString(CultureInfo.InvariantCulture) + "," + diam3.ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.I).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.J).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.K).ToString(CultureInfo.InvariantCulture) + "," + prb2Name);
                         }
                         else
                         {
                             MultiProbeDiam2 = diam3;
-                            list4.Add(iD + "," + (-xYZ.X).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Y).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Z).ToString(CultureInfo.InvariantCulture) + "," + diam3.ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.I).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.J).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.K).ToString(CultureInfo.InvariantCulture) + "," + prb2Name);
+                            multiTips2.Add(iD + "," + (-xYZ.X).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Y).ToString(CultureInfo.InvariantCulture) + "," + (-xYZ.Z).ToString(CultureInfo.InvariantCulture) + "," + diam3.ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.I).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.J).ToString(CultureInfo.InvariantCulture) + "," + (-iJK2.K).ToString(CultureInfo.InvariantCulture) + "," + prb2Name);
                         }
                     }
                     ProbeDialogHelper.HideProbeBox();
@@ -233,18 +228,18 @@ namespace MeasureApp.PcDmis
                 // This runs after the loop and replaces every diameter set above with the
                 // configured values. Only the list contents collected in the loop survive.
                 SetProbeDiameter(gearData);
-                vertical = list.ToArray();
-                multi = list2.ToArray();
-                prbsVertical2 = list3.ToArray();
-                prbsMulti2 = list4.ToArray();
+                vertical = verticalTips.ToArray();
+                multi = multiTips.ToArray();
+                prbsVertical2 = verticalTips2.ToArray();
+                prbsMulti2 = multiTips2.ToArray();
                 LogViewerUtil.Log(
                     $"CreateRoutineModule.GetProbeTips: probe '{ProbName}' ({tipStr.Count} tips), " +
                     $"placement={gearData.MeasurementConfig.GearPlacement}, " +
                     $"mode={gearData.MeasurementConfig.ProbeMode}, " +
-                    "vertical=[" + string.Join(" | ", list) + "] " +
-                    "horizontal=[" + string.Join(" | ", list2) + "] " +
-                    "vertical2=[" + string.Join(" | ", list3) + "] " +
-                    "horizontal2=[" + string.Join(" | ", list4) + "]",
+                    "vertical=[" + string.Join(" | ", verticalTips) + "] " +
+                    "horizontal=[" + string.Join(" | ", multiTips) + "] " +
+                    "vertical2=[" + string.Join(" | ", verticalTips2) + "] " +
+                    "horizontal2=[" + string.Join(" | ", multiTips2) + "]",
                     LogViewerSeverity.Info);
             }
             catch (System.Exception ex)

@@ -26,24 +26,21 @@ namespace MeasureApp.PcDmis
             try
             {
                 IPCDLRNInterface ipcdlrninterface = PCService.GetPCService(false);
-                bool flag = ((ipcdlrninterface != null) ? ipcdlrninterface.PcApp : null) == null;
-                if (flag)
+                if (ipcdlrninterface?.PcApp == null)
                 {
                     result = list;
                 }
                 else
                 {
                     PartProgram activePartProgram = ipcdlrninterface.PcApp.ActivePartProgram;
-                    bool flag2 = activePartProgram == null;
-                    if (flag2)
+                    if (activePartProgram == null)
                     {
                         result = list;
                     }
                     else
                     {
                         Commands commands = activePartProgram.Commands;
-                        bool flag3 = commands == null;
-                        if (flag3)
+                        if (commands == null)
                         {
                             result = list;
                         }
@@ -65,25 +62,21 @@ namespace MeasureApp.PcDmis
                                 try
                                 {
                                     command = commands.Item(i);
-                                    bool flag4 = command == null;
-                                    if (!flag4)
+                                    if (command != null)
                                     {
                                         // Unmarked commands are skipped entirely, including block
                                         // starts and ends, so an unmarked block header leaves its
                                         // marked dimensions named by their own ID.
-                                        bool flag5 = !command.Marked;
-                                        if (!flag5)
+                                        if (command.Marked)
                                         {
                                             OBTYPE type = command.Type;
-                                            bool flag6 = DimensionDataService.IsStartBlockCommand(type);
-                                            if (flag6)
+                                            if (DimensionDataService.IsStartBlockCommand(type))
                                             {
                                                 text = command.ID;
                                             }
                                             else
                                             {
-                                                bool flag7 = DimensionDataService.IsEndBlockCommand(type);
-                                                if (flag7)
+                                                if (DimensionDataService.IsEndBlockCommand(type))
                                                 {
                                                     // Closing the block makes later dimensions outside
                                                     // any block fall back to their own command ID.
@@ -92,8 +85,7 @@ namespace MeasureApp.PcDmis
                                                 else
                                                 {
                                                     dimensionCmd = command.DimensionCommand;
-                                                    bool flag8 = dimensionCmd == null;
-                                                    if (!flag8)
+                                                    if (dimensionCmd != null)
                                                     {
                                                         // Block name wins over the command ID; with neither,
                                                         // the name is empty.
@@ -129,13 +121,11 @@ namespace MeasureApp.PcDmis
                                     // COM references are released in the finally block so they are
                                     // freed even when reading a field throws; the dimension is
                                     // released before the command it came from.
-                                    bool flag9 = dimensionCmd != null && Marshal.IsComObject(dimensionCmd);
-                                    if (flag9)
+                                    if (dimensionCmd != null && Marshal.IsComObject(dimensionCmd))
                                     {
                                         Marshal.ReleaseComObject(dimensionCmd);
                                     }
-                                    bool flag10 = command != null && Marshal.IsComObject(command);
-                                    if (flag10)
+                                    if (command != null && Marshal.IsComObject(command))
                                     {
                                         Marshal.ReleaseComObject(command);
                                     }

@@ -28,20 +28,17 @@ namespace MeasureApp.PcDmis
         {
             try
             {
-                bool flag = partProgram == null;
-                if (flag)
+                if (partProgram == null)
                 {
                     LogViewerUtil.Log("GearReportToolkitHelper.Insert: partProgram is null, skipping", LogViewerSeverity.Warning);
                 }
                 else
                 {
                     Commands commands = partProgram.Commands;
-                    bool flag2 = onlyIfMissing;
-                    if (flag2)
+                    if (onlyIfMissing)
                     {
                         Command command = GearReportToolkitHelper.Find(commands);
-                        bool flag3 = command != null;
-                        if (flag3)
+                        if (command != null)
                         {
                             command.Marked = false;
                             // Moves the insertion point back to the end so later additions by
@@ -54,8 +51,7 @@ namespace MeasureApp.PcDmis
                     // SET_ACTIVE_TIP is preferred; GET_PROBE_DATA is the fallback, so the report
                     // lands right after the probe is loaded.
                     Command command2 = GearReportToolkitHelper.FindFirstCommandOfType(commands, OBTYPE.SET_ACTIVE_TIP) ?? GearReportToolkitHelper.FindFirstCommandOfType(commands, OBTYPE.GET_PROBE_DATA);
-                    bool flag4 = command2 != null;
-                    if (flag4)
+                    if (command2 != null)
                     {
                         commands.InsertionPointAfter(command2);
                     }
@@ -64,21 +60,19 @@ namespace MeasureApp.PcDmis
                         // With no probe command, the insertion point is placed after the last
                         // command.
                         Command lastCommand = commands.LastCommand;
-                        bool flag5 = lastCommand != null;
-                        if (flag5)
+                        if (lastCommand != null)
                         {
                             commands.InsertionPointAfter(lastCommand);
                         }
                         LogViewerUtil.Log("GearReportToolkitHelper.Insert: no LOADPROBE found, inserting at program start", LogViewerSeverity.Warning);
                     }
-                    Command command3 = commands.AddByCreationGuid("18acef7d-ba65-4944-a8e9-3cb8bd726856", true);
+                    Command command3 = commands.AddByCreationGuid(GearReportToolkitGuid, true);
                     // Newly inserted report commands start unmarked; Enable marks them.
                     command3.Marked = false;
                     string currentPcdsgExePath = GearReportToolkitHelper.GetCurrentPcdsgExePath();
                     // The host executable path is stored under GMTExePath; Find requires that key,
                     // so a command with a failed write may not be found later.
-                    bool flag6 = !string.IsNullOrEmpty(currentPcdsgExePath) && !command3.PutToolkitData(currentPcdsgExePath, "GMTExePath");
-                    if (flag6)
+                    if (!string.IsNullOrEmpty(currentPcdsgExePath) && !command3.PutToolkitData(currentPcdsgExePath, "GMTExePath"))
                     {
                         LogViewerUtil.Log("GearReportToolkitHelper.Insert: PutToolkitData returned false", LogViewerSeverity.Warning);
                     }
@@ -100,8 +94,7 @@ namespace MeasureApp.PcDmis
         {
             try
             {
-                bool flag = partProgram == null;
-                if (flag)
+                if (partProgram == null)
                 {
                     LogViewerUtil.Log("GearReportToolkitHelper.Enable: partProgram is null, skipping", LogViewerSeverity.Warning);
                 }
@@ -109,8 +102,7 @@ namespace MeasureApp.PcDmis
                 {
                     Commands commands = partProgram.Commands;
                     Command command = GearReportToolkitHelper.Find(commands);
-                    bool flag2 = command == null;
-                    if (flag2)
+                    if (command == null)
                     {
                         LogViewerUtil.Log("GearReportToolkitHelper.Enable: no toolkit command found, inserting one", LogViewerSeverity.Information);
                         // Passing false skips the duplicate check, since Find has just returned
@@ -118,8 +110,7 @@ namespace MeasureApp.PcDmis
                         GearReportToolkitHelper.Insert(partProgram, false);
                         // Searched again because Insert does not return the command it added.
                         command = GearReportToolkitHelper.Find(commands);
-                        bool flag3 = command == null;
-                        if (flag3)
+                        if (command == null)
                         {
                             LogViewerUtil.Log("GearReportToolkitHelper.Enable: toolkit could not be inserted, skipping", LogViewerSeverity.Warning);
                             return;
@@ -145,8 +136,7 @@ namespace MeasureApp.PcDmis
             Command result;
             try
             {
-                bool flag = commands == null;
-                if (flag)
+                if (commands == null)
                 {
                     result = null;
                 }
@@ -155,19 +145,15 @@ namespace MeasureApp.PcDmis
                     for (int i = 1; i <= commands.Count; i++)
                     {
                         Command command = commands.Item(i);
-                        bool flag2 = command == null || !command.IsToolkitCommand;
-                        if (!flag2)
+                        if (command != null && command.IsToolkitCommand)
                         {
                             string toolkitData = command.GetToolkitData("GMTExePath");
-                            bool flag3 = toolkitData == null;
-                            if (!flag3)
+                            if (toolkitData != null)
                             {
                                 string iD = command.ID;
-                                bool flag4 = string.IsNullOrEmpty(iD);
-                                if (!flag4)
+                                if (!string.IsNullOrEmpty(iD))
                                 {
-                                    bool flag5 = iD.StartsWith("GMTRPT", StringComparison.OrdinalIgnoreCase);
-                                    if (flag5)
+                                    if (iD.StartsWith("GMTRPT", StringComparison.OrdinalIgnoreCase))
                                     {
                                         return command;
                                     }
@@ -198,8 +184,7 @@ namespace MeasureApp.PcDmis
                 for (int i = 1; i <= count; i++)
                 {
                     Command command = commands.Item(i);
-                    bool flag = command != null && command.Type == type;
-                    if (flag)
+                    if (command != null && command.Type == type)
                     {
                         return command;
                     }

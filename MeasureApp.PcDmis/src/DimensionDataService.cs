@@ -49,7 +49,7 @@ namespace MeasureApp.PcDmis
                             // Holds the ID of the start command of the block being walked, so
                             // dimensions inside it are named after the block rather than after
                             // themselves.
-                            string text = null;
+                            string blockName = null;
                             // The command collection is indexed from 1, so the loop runs from 1 to
                             // Count inclusive.
                             for (int i = 1; i <= commands.Count; i++)
@@ -72,7 +72,7 @@ namespace MeasureApp.PcDmis
                                             OBTYPE type = command.Type;
                                             if (DimensionDataService.IsStartBlockCommand(type))
                                             {
-                                                text = command.ID;
+                                                blockName = command.ID;
                                             }
                                             else
                                             {
@@ -80,7 +80,7 @@ namespace MeasureApp.PcDmis
                                                 {
                                                     // Closing the block makes later dimensions outside
                                                     // any block fall back to their own command ID.
-                                                    text = null;
+                                                    blockName = null;
                                                 }
                                                 else
                                                 {
@@ -89,13 +89,13 @@ namespace MeasureApp.PcDmis
                                                     {
                                                         // Block name wins over the command ID; with neither,
                                                         // the name is empty.
-                                                        string text2 = (string.IsNullOrEmpty(text) ? (command.ID ?? "") : text);
-                                                        string text3 = dimensionCmd.AxisLetter ?? "";
+                                                        string baseName = (string.IsNullOrEmpty(blockName) ? (command.ID ?? "") : blockName);
+                                                        string axisLetter = dimensionCmd.AxisLetter ?? "";
                                                         // Axis letter is appended after a dot, e.g. block
                                                         // "LOC1" with axis "X" gives "LOC1.X"; without an
                                                         // axis the bare block or command name is used, so
                                                         // several entries can share a name.
-                                                        string name = (string.IsNullOrEmpty(text3) ? text2 : (text2 + "." + text3));
+                                                        string name = (string.IsNullOrEmpty(axisLetter) ? baseName : (baseName + "." + axisLetter));
                                                         RegularDimensionEntry regularDimensionEntry = new RegularDimensionEntry
                                                         {
                                                             Name = name,

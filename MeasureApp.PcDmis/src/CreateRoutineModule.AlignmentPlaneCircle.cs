@@ -258,8 +258,8 @@ namespace MeasureApp.PcDmis
 				// degree arc never puts a hit on the end angle, so the first and last hits don't
 				// coincide. A zero point count gives a non-finite step, but the loop below then
 				// runs no times.
-				double angleStep = (gearData.MeasurementConfig.PlaneEndAngle.Value - startAngle) / (double)planeHitCount * 3.141592653589793 / 180.0;
-				startAngle = startAngle * 3.141592653589793 / 180.0;
+				double angleStep = (gearData.MeasurementConfig.PlaneEndAngle.Value - startAngle) / planeHitCount * Math.PI / 180.0;
+				startAngle = startAngle * Math.PI / 180.0;
 				command = commands.Add(OBTYPE.MEASURED_PLANE, true);
 				command.PutText("0", ENUM_FIELD_TYPES.THEO_X, 0);
 				command.PutText("0", ENUM_FIELD_TYPES.THEO_Y, 0);
@@ -286,13 +286,13 @@ namespace MeasureApp.PcDmis
 					// 50*COS(0.7854).
 					if (planeRadius == 0.0)
 					{
-						command.SetExpression("PR*COS(" + (startAngle + angleStep * (double)k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_X, 0);
-						command.SetExpression("PR*SIN(" + (startAngle + angleStep * (double)k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_Y, 0);
+						command.SetExpression("PR*COS(" + (startAngle + angleStep * k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_X, 0);
+						command.SetExpression("PR*SIN(" + (startAngle + angleStep * k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_Y, 0);
 					}
 					else
 					{
-						command.SetExpression(planeRadius.ToString(CultureInfo.InvariantCulture) + "*COS(" + (startAngle + angleStep * (double)k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_X, 0);
-						command.SetExpression(planeRadius.ToString(CultureInfo.InvariantCulture) + "*SIN(" + (startAngle + angleStep * (double)k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_Y, 0);
+						command.SetExpression(planeRadius.ToString(CultureInfo.InvariantCulture) + "*COS(" + (startAngle + angleStep * k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_X, 0);
+						command.SetExpression(planeRadius.ToString(CultureInfo.InvariantCulture) + "*SIN(" + (startAngle + angleStep * k).ToString("f4", CultureInfo.InvariantCulture) + ")", ENUM_FIELD_TYPES.THEO_Y, 0);
 					}
 					command.PutText("0", ENUM_FIELD_TYPES.THEO_Z, 0);
 					command.PutText("0", ENUM_FIELD_TYPES.THEO_I, 0);

@@ -339,7 +339,7 @@ namespace MeasureApp.PcDmis
                 // The step in radians between hits. For example, start 0 and end 360 with 4 hits
                 // gives 90° = 1.5708. Hits then fall at 0, 90, 180 and 270°, so the end angle
                 // itself is never hit.
-                var angleStep = (double)(gearData.MeasurementConfig.PlaneEndAngle.Value - angle) / planeHitCount * Math.PI / 180.0;
+                var angleStep = (gearData.MeasurementConfig.PlaneEndAngle.Value - angle) / planeHitCount * Math.PI / 180.0;
                 angle = angle * Math.PI / 180.0;
 
                 command = commands.Add(PCDLRN.OBTYPE.MEASURED_PLANE, true);

@@ -53,7 +53,7 @@ namespace NeptuneLib
         public void add_AtMeasControl(_IKNeptuneDriverEvents_AtMeasControlEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             // Monitor.Enter sets this only once the lock is really held. The finally block checks
             // it so that an exception thrown before acquisition does not call Monitor.Exit on a
             // monitor this thread does not own.
@@ -70,13 +70,13 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
+                cookie = 0;
                 // Advise runs before anything is stored. If the driver rejects the sink, the
                 // exception leaves before the list changes, so every listed helper owns a cookie.
-                this.m_ConnectionPoint.Advise(helper, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // This cookie is the only key Unadvise accepts later. A helper that loses it can
                 // no longer be detached from the driver.
-                helper.m_dwCookie = num;
+                helper.m_dwCookie = cookie;
                 helper.m_AtMeasControlDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -156,7 +156,7 @@ namespace NeptuneLib
         public void add_BoundStepScan(_IKNeptuneDriverEvents_BoundStepScanEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -168,10 +168,10 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                // The zero is never read, because Advise assigns num through its out parameter.
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                // The zero is never read, because Advise assigns cookie through its out parameter.
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_BoundStepScanDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -232,7 +232,7 @@ namespace NeptuneLib
         public void add_ChangeSensorAngles(_IKNeptuneDriverEvents_ChangeSensorAnglesEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -244,9 +244,9 @@ namespace NeptuneLib
                 // A fresh helper for every add: helpers are not shared between events or between
                 // handlers.
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ChangeSensorAnglesDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -308,7 +308,7 @@ namespace NeptuneLib
         public void add_ControllerCheck(_IKNeptuneDriverEvents_ControllerCheckEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -318,9 +318,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ControllerCheckDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -381,7 +381,7 @@ namespace NeptuneLib
         public void add_ControllerStop(_IKNeptuneDriverEvents_ControllerStopEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -391,9 +391,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ControllerStopDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -452,7 +452,7 @@ namespace NeptuneLib
         public void add_DataConvert(_IKNeptuneDriverEvents_DataConvertEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -462,9 +462,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_DataConvertDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -525,7 +525,7 @@ namespace NeptuneLib
         public void add_DataConvertAB(_IKNeptuneDriverEvents_DataConvertABEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -535,9 +535,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_DataConvertABDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -595,7 +595,7 @@ namespace NeptuneLib
         public void add_EnableJoystick(_IKNeptuneDriverEvents_EnableJoystickEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -605,9 +605,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_EnableJoystickDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -665,7 +665,7 @@ namespace NeptuneLib
         public void add_EnableOemErrorComp(_IKNeptuneDriverEvents_EnableOemErrorCompEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -675,9 +675,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_EnableOemErrorCompDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -735,7 +735,7 @@ namespace NeptuneLib
         public void add_FinishDirver(_IKNeptuneDriverEvents_FinishDirverEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -745,9 +745,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_FinishDirverDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -805,7 +805,7 @@ namespace NeptuneLib
         public void add_GeneralControlCmd(_IKNeptuneDriverEvents_GeneralControlCmdEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -815,9 +815,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_GeneralControlCmdDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -875,7 +875,7 @@ namespace NeptuneLib
         public void add_GetControllerErrorMessage(_IKNeptuneDriverEvents_GetControllerErrorMessageEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -885,9 +885,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_GetControllerErrorMessageDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -945,7 +945,7 @@ namespace NeptuneLib
         public void add_GetGeneralInfo(_IKNeptuneDriverEvents_GetGeneralInfoEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -955,9 +955,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_GetGeneralInfoDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1015,7 +1015,7 @@ namespace NeptuneLib
         public void add_GetImageAtPosition(_IKNeptuneDriverEvents_GetImageAtPositionEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1025,9 +1025,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_GetImageAtPositionDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1085,7 +1085,7 @@ namespace NeptuneLib
         public void add_GetRotaryTableFixCsy(_IKNeptuneDriverEvents_GetRotaryTableFixCsyEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1095,9 +1095,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_GetRotaryTableFixCsyDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1155,7 +1155,7 @@ namespace NeptuneLib
         public void add_GetScanPrbData(_IKNeptuneDriverEvents_GetScanPrbDataEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1165,9 +1165,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_GetScanPrbDataDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1226,7 +1226,7 @@ namespace NeptuneLib
         public void add_GetScanPrbDataCount(_IKNeptuneDriverEvents_GetScanPrbDataCountEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1236,9 +1236,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_GetScanPrbDataCountDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1296,7 +1296,7 @@ namespace NeptuneLib
         public void add_Home(_IKNeptuneDriverEvents_HomeEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1306,9 +1306,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_HomeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1366,7 +1366,7 @@ namespace NeptuneLib
         public void add_IPPRWScanOnSurface(_IKNeptuneDriverEvents_IPPRWScanOnSurfaceEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1376,9 +1376,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IPPRWScanOnSurfaceDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1436,7 +1436,7 @@ namespace NeptuneLib
         public void add_IPPScanOnCircle(_IKNeptuneDriverEvents_IPPScanOnCircleEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1446,9 +1446,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IPPScanOnCircleDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1507,7 +1507,7 @@ namespace NeptuneLib
         public void add_IPPScanOnCurve(_IKNeptuneDriverEvents_IPPScanOnCurveEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1517,9 +1517,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IPPScanOnCurveDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1578,7 +1578,7 @@ namespace NeptuneLib
         public void add_IPPScanOnCurve2(_IKNeptuneDriverEvents_IPPScanOnCurve2EventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1588,9 +1588,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IPPScanOnCurve2Delegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1648,7 +1648,7 @@ namespace NeptuneLib
         public void add_IPPScanOnCurve4Axis(_IKNeptuneDriverEvents_IPPScanOnCurve4AxisEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1658,9 +1658,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IPPScanOnCurve4AxisDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1718,7 +1718,7 @@ namespace NeptuneLib
         public void add_IPPScanOnCurveDensity(_IKNeptuneDriverEvents_IPPScanOnCurveDensityEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1728,9 +1728,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IPPScanOnCurveDensityDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1788,7 +1788,7 @@ namespace NeptuneLib
         public void add_IPPScanOnLine(_IKNeptuneDriverEvents_IPPScanOnLineEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1798,9 +1798,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IPPScanOnLineDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1858,7 +1858,7 @@ namespace NeptuneLib
         public void add_IPPVariableScanOnCurve(_IKNeptuneDriverEvents_IPPVariableScanOnCurveEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1868,9 +1868,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IPPVariableScanOnCurveDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1928,7 +1928,7 @@ namespace NeptuneLib
         public void add_IppAlignmentTool(_IKNeptuneDriverEvents_IppAlignmentToolEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -1938,9 +1938,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IppAlignmentToolDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1998,7 +1998,7 @@ namespace NeptuneLib
         public void add_KeyInputEvent(_IKNeptuneDriverEvents_KeyInputEventEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2008,9 +2008,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_KeyInputEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2069,7 +2069,7 @@ namespace NeptuneLib
         public void add_MachineGoto(_IKNeptuneDriverEvents_MachineGotoEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2079,9 +2079,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_MachineGotoDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2140,7 +2140,7 @@ namespace NeptuneLib
         public void add_MachineGoto2(_IKNeptuneDriverEvents_MachineGoto2EventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2150,9 +2150,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_MachineGoto2Delegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2210,7 +2210,7 @@ namespace NeptuneLib
         public void add_MachineGoto6(_IKNeptuneDriverEvents_MachineGoto6EventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2220,9 +2220,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_MachineGoto6Delegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2280,7 +2280,7 @@ namespace NeptuneLib
         public void add_MachineGotoAlignment(_IKNeptuneDriverEvents_MachineGotoAlignmentEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2290,9 +2290,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_MachineGotoAlignmentDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2350,7 +2350,7 @@ namespace NeptuneLib
         public void add_PointMeas(_IKNeptuneDriverEvents_PointMeasEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2360,9 +2360,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_PointMeasDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2420,7 +2420,7 @@ namespace NeptuneLib
         public void add_PtMeasSelfCenter(_IKNeptuneDriverEvents_PtMeasSelfCenterEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2430,9 +2430,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_PtMeasSelfCenterDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2490,7 +2490,7 @@ namespace NeptuneLib
         public void add_QueryDriverSensor(_IKNeptuneDriverEvents_QueryDriverSensorEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2500,9 +2500,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_QueryDriverSensorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2560,7 +2560,7 @@ namespace NeptuneLib
         public void add_RequestSensorStatus(_IKNeptuneDriverEvents_RequestSensorStatusEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2570,9 +2570,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_RequestSensorStatusDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2630,7 +2630,7 @@ namespace NeptuneLib
         public void add_ResetController(_IKNeptuneDriverEvents_ResetControllerEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2640,9 +2640,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ResetControllerDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2700,7 +2700,7 @@ namespace NeptuneLib
         public void add_ResetPHCError(_IKNeptuneDriverEvents_ResetPHCErrorEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2710,9 +2710,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ResetPHCErrorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2770,7 +2770,7 @@ namespace NeptuneLib
         public void add_ResetScan(_IKNeptuneDriverEvents_ResetScanEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2780,9 +2780,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ResetScanDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2840,7 +2840,7 @@ namespace NeptuneLib
         public void add_RWHeadTouch(_IKNeptuneDriverEvents_RWHeadTouchEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2850,9 +2850,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_RWHeadTouchDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2911,7 +2911,7 @@ namespace NeptuneLib
         public void add_Scan3x20Matrix(_IKNeptuneDriverEvents_Scan3x20MatrixEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2921,9 +2921,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_Scan3x20MatrixDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -2981,7 +2981,7 @@ namespace NeptuneLib
         public void add_Scan3x3Matrix(_IKNeptuneDriverEvents_Scan3x3MatrixEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -2991,9 +2991,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_Scan3x3MatrixDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3051,7 +3051,7 @@ namespace NeptuneLib
         public void add_SetApproachDistanceEvent(_IKNeptuneDriverEvents_SetApproachDistanceEventEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3061,9 +3061,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetApproachDistanceEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3121,7 +3121,7 @@ namespace NeptuneLib
         public void add_SetCrossPlaneScan(_IKNeptuneDriverEvents_SetCrossPlaneScanEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3131,9 +3131,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetCrossPlaneScanDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3191,7 +3191,7 @@ namespace NeptuneLib
         public void add_SetCurSensorName(_IKNeptuneDriverEvents_SetCurSensorNameEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3201,9 +3201,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetCurSensorNameDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3261,7 +3261,7 @@ namespace NeptuneLib
         public void add_SetDistScan(_IKNeptuneDriverEvents_SetDistScanEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3271,9 +3271,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetDistScanDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3332,7 +3332,7 @@ namespace NeptuneLib
         public void add_SetFlyExecution(_IKNeptuneDriverEvents_SetFlyExecutionEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3342,9 +3342,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetFlyExecutionDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3402,7 +3402,7 @@ namespace NeptuneLib
         public void add_SetFlyMode(_IKNeptuneDriverEvents_SetFlyModeEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3412,9 +3412,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetFlyModeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3472,7 +3472,7 @@ namespace NeptuneLib
         public void add_SetJoystickBackOffDistance(_IKNeptuneDriverEvents_SetJoystickBackOffDistanceEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3482,9 +3482,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetJoystickBackOffDistanceDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3542,7 +3542,7 @@ namespace NeptuneLib
         public void add_SetJoystickDirection(_IKNeptuneDriverEvents_SetJoystickDirectionEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3552,9 +3552,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetJoystickDirectionDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3612,7 +3612,7 @@ namespace NeptuneLib
         public void add_SetMeasurementParameters(_IKNeptuneDriverEvents_SetMeasurementParametersEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3622,9 +3622,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetMeasurementParametersDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3682,7 +3682,7 @@ namespace NeptuneLib
         public void add_SetPCSJoystick(_IKNeptuneDriverEvents_SetPCSJoystickEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3692,9 +3692,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetPCSJoystickDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3752,7 +3752,7 @@ namespace NeptuneLib
         public void add_SetScanParameters(_IKNeptuneDriverEvents_SetScanParametersEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3762,9 +3762,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetScanParametersDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3822,7 +3822,7 @@ namespace NeptuneLib
         public void add_SetScanPointRemoval(_IKNeptuneDriverEvents_SetScanPointRemovalEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3832,9 +3832,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetScanPointRemovalDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3892,7 +3892,7 @@ namespace NeptuneLib
         public void add_SetScanProbeCalibMeasBlock(_IKNeptuneDriverEvents_SetScanProbeCalibMeasBlockEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3902,9 +3902,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetScanProbeCalibMeasBlockDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -3962,7 +3962,7 @@ namespace NeptuneLib
         public void add_SetScanProbeCalibSphereEvent(_IKNeptuneDriverEvents_SetScanProbeCalibSphereEventEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -3972,9 +3972,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetScanProbeCalibSphereEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -4032,7 +4032,7 @@ namespace NeptuneLib
         public void add_SetSensorOffset(_IKNeptuneDriverEvents_SetSensorOffsetEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -4042,9 +4042,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetSensorOffsetDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -4102,7 +4102,7 @@ namespace NeptuneLib
         public void add_SetServerStatus(_IKNeptuneDriverEvents_SetServerStatusEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -4112,9 +4112,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SetServerStatusDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -4172,7 +4172,7 @@ namespace NeptuneLib
         public void add_SpinRotaryTable(_IKNeptuneDriverEvents_SpinRotaryTableEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -4182,9 +4182,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SpinRotaryTableDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -4242,7 +4242,7 @@ namespace NeptuneLib
         public void add_StringCmd(_IKNeptuneDriverEvents_StringCmdEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -4252,9 +4252,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_StringCmdDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -4312,7 +4312,7 @@ namespace NeptuneLib
         public void add_WPCScanMotionParams(_IKNeptuneDriverEvents_WPCScanMotionParamsEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -4322,9 +4322,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_WPCScanMotionParamsDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -4383,7 +4383,7 @@ namespace NeptuneLib
         public void add_WPCStepScan(_IKNeptuneDriverEvents_WPCStepScanEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -4393,9 +4393,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_WPCStepScanDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -4454,7 +4454,7 @@ namespace NeptuneLib
         public void add_WPCStepScanControls(_IKNeptuneDriverEvents_WPCStepScanControlsEventHandler handler)
         {
             _IKNeptuneDriverEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -4464,9 +4464,9 @@ namespace NeptuneLib
                     this.Init();
                 }
                 helper = new _IKNeptuneDriverEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_WPCStepScanControlsDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }

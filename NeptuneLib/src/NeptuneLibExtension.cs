@@ -41,7 +41,7 @@ namespace NeptuneLib
 				// Every add_ and remove_ on this provider locks the same object. Lazy Init, Advise
 				// and the list update therefore happen as one step across all event kinds. The
 				// flag form of Enter lets the finally block release the lock only if it was taken.
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if ((m_ConnectionPoint) == null)
 				{
 					Init();
@@ -63,7 +63,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -75,7 +75,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				// A null list means nothing is registered. Removing before any add_, or after the
 				// last remove_, is a no-op.
 				if (!(m_aEventSinkHelpers == null))
@@ -114,7 +114,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -125,7 +125,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				// As in add_ClientWindowToolbarClick, this shares the one connection point and
 				// list with every other event kind.
 				if ((m_ConnectionPoint) == null)
@@ -143,7 +143,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -155,7 +155,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if (!(m_aEventSinkHelpers == null))
 				{
 					// As in remove_ClientWindowToolbarClick: the count is read before RemoveAt,
@@ -183,7 +183,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -194,7 +194,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if ((m_ConnectionPoint) == null)
 				{
 					Init();
@@ -210,7 +210,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -222,7 +222,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if (!(m_aEventSinkHelpers == null))
 				{
 					totalItemCount = (m_aEventSinkHelpers).Count;
@@ -248,7 +248,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -259,7 +259,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if ((m_ConnectionPoint) == null)
 				{
 					Init();
@@ -275,7 +275,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -287,7 +287,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if (!(m_aEventSinkHelpers == null))
 				{
 					totalItemCount = (m_aEventSinkHelpers).Count;
@@ -313,7 +313,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -324,7 +324,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if ((m_ConnectionPoint) == null)
 				{
 					Init();
@@ -340,7 +340,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -352,7 +352,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if (!(m_aEventSinkHelpers == null))
 				{
 					totalItemCount = (m_aEventSinkHelpers).Count;
@@ -378,7 +378,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -517,7 +517,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				// The rotary add_ methods follow the same rule: lazy Init, one sink and one Advise
 				// per handler, and the cookie stored before the sink is added to the list.
 				if ((m_ConnectionPoint) == null)
@@ -535,7 +535,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -547,7 +547,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if (!(m_aEventSinkHelpers == null))
 				{
 					// The rotary remove_ methods follow the same rule: first match only, the count
@@ -575,7 +575,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -586,7 +586,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if ((m_ConnectionPoint) == null)
 				{
 					Init();
@@ -602,7 +602,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -614,7 +614,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if (!(m_aEventSinkHelpers == null))
 				{
 					totalItemCount = (m_aEventSinkHelpers).Count;
@@ -640,7 +640,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -651,7 +651,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if ((m_ConnectionPoint) == null)
 				{
 					Init();
@@ -667,7 +667,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -679,7 +679,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if (!(m_aEventSinkHelpers == null))
 				{
 					totalItemCount = (m_aEventSinkHelpers).Count;
@@ -705,7 +705,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -716,7 +716,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if ((m_ConnectionPoint) == null)
 				{
 					Init();
@@ -732,7 +732,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -744,7 +744,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if (!(m_aEventSinkHelpers == null))
 				{
 					totalItemCount = (m_aEventSinkHelpers).Count;
@@ -770,7 +770,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -781,7 +781,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if ((m_ConnectionPoint) == null)
 				{
 					Init();
@@ -797,7 +797,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -809,7 +809,7 @@ namespace NeptuneLib
 			bool _ObjectLock = false;
 			try
 			{
-				System.Threading.Monitor.Enter((object) this, ref _ObjectLock);
+				System.Threading.Monitor.Enter(this, ref _ObjectLock);
 				if (!(m_aEventSinkHelpers == null))
 				{
 					totalItemCount = (m_aEventSinkHelpers).Count;
@@ -835,7 +835,7 @@ namespace NeptuneLib
 			{
 				if (_ObjectLock)
 				{
-					System.Threading.Monitor.Exit((object) this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}

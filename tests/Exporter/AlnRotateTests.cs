@@ -30,15 +30,22 @@ namespace ScientificComputing.Tests.Exporter
             return g;
         }
 
-        // The probe centre of a contact point turned by angle (rad) about Z, in the fields AlnRotate reads.
+        // The probe centre of a contact point turned by angle (rad) about Z: the nominal one unturned
+        // in the THEO fields, the measured one in the MEAS fields that an online host (no "Offline"
+        // in its caption) has AlnRotate read.
         private static void PutCentre(Command cmd, CpointD contact, double angle)
         {
-            CpointD p = CommonUtils.Tools.GearHelp.GetResL(contact, angle);
-            double l = Math.Sqrt(p.u * p.u + p.v * p.v + p.w * p.w);
-            double[] v = { p.x + p.u / l, p.y + p.v / l, p.z + p.w / l, p.u, p.v, p.w };
-            ENUM_FIELD_TYPES[] fields = { ENUM_FIELD_TYPES.F_TARGET, ENUM_FIELD_TYPES.F_ACTUAL, ENUM_FIELD_TYPES.F_DEVIATION, ENUM_FIELD_TYPES.F_OUTTOL, ENUM_FIELD_TYPES.F_THEO, ENUM_FIELD_TYPES.F_MEAS };
-            for (int i = 0; i < 6; i++)
-                cmd.PutText(v[i].ToString("R", CultureInfo.InvariantCulture), fields[i], 0);
+            foreach (bool measured in new[] { false, true })
+            {
+                CpointD p = CommonUtils.Tools.GearHelp.GetResL(contact, measured ? angle : 0);
+                double l = Math.Sqrt(p.u * p.u + p.v * p.v + p.w * p.w);
+                double[] v = { p.x + p.u / l, p.y + p.v / l, p.z + p.w / l, p.u, p.v, p.w };
+                ENUM_FIELD_TYPES[] fields = measured
+                    ? new[] { ENUM_FIELD_TYPES.MEAS_X, ENUM_FIELD_TYPES.MEAS_Y, ENUM_FIELD_TYPES.MEAS_Z, ENUM_FIELD_TYPES.MEAS_I, ENUM_FIELD_TYPES.MEAS_J, ENUM_FIELD_TYPES.MEAS_K }
+                    : new[] { ENUM_FIELD_TYPES.THEO_X, ENUM_FIELD_TYPES.THEO_Y, ENUM_FIELD_TYPES.THEO_Z, ENUM_FIELD_TYPES.THEO_I, ENUM_FIELD_TYPES.THEO_J, ENUM_FIELD_TYPES.THEO_K };
+                for (int i = 0; i < 6; i++)
+                    cmd.PutText(v[i].ToString("R", CultureInfo.InvariantCulture), fields[i], 0);
+            }
         }
 
         // GEAR, GEARPOINT1/2, GEARROTATE and the rotation after it; returns the offset written there.

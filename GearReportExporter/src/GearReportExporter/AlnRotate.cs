@@ -183,12 +183,12 @@ namespace GearReportExporter
             bool isTheo = dataset == PCDLRN.FDATA_DATASET.FDATA_THEO;
 
             // x, y, z, u, v, w
-            double x = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.F_TARGET : PCDLRN.ENUM_FIELD_TYPES.F_TARGET);
-            double y = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.F_ACTUAL : PCDLRN.ENUM_FIELD_TYPES.F_ACTUAL);
-            double z = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.F_DEVIATION : (PCDLRN.ENUM_FIELD_TYPES.F_DEVIATION));
-            double u = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.F_OUTTOL : (PCDLRN.ENUM_FIELD_TYPES.F_OUTTOL));
-            double v = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.F_THEO : (PCDLRN.ENUM_FIELD_TYPES.F_THEO));
-            double w = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.F_MEAS : (PCDLRN.ENUM_FIELD_TYPES.F_MEAS));
+            double x = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.THEO_X : PCDLRN.ENUM_FIELD_TYPES.MEAS_X);
+            double y = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.THEO_Y : PCDLRN.ENUM_FIELD_TYPES.MEAS_Y);
+            double z = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.THEO_Z : (PCDLRN.ENUM_FIELD_TYPES.MEAS_Z));
+            double u = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.THEO_I : (PCDLRN.ENUM_FIELD_TYPES.MEAS_I));
+            double v = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.THEO_J : (PCDLRN.ENUM_FIELD_TYPES.MEAS_J));
+            double w = ReadField(pointCommand, (isTheo) ? PCDLRN.ENUM_FIELD_TYPES.THEO_K : (PCDLRN.ENUM_FIELD_TYPES.MEAS_K));
 
             return new CpointD
             {

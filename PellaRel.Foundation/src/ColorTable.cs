@@ -5,7 +5,7 @@ namespace PellaRel.Foundation
     /// </summary>
 	public class ColorTable
     {
-		public static readonly Vector3 _浓汤_乳脂;
+		public static readonly Vector3 _浓汤_乳脂 = ColorTable.RGB(0xFF, 0xE4, 0xC4);
 
 		/// <summary>
 		/// RGB表示颜色

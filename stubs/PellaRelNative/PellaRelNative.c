@@ -2,9 +2,9 @@
  * Stand-in for the native CAD/rendering kernel behind PellaRel.Foundation
  * (libPellaRel_Simulate_NETHost.so). The kernel itself can't be had here, so this plain C
  * library exports only the entry points that RenderControl's load, resize, paint, idle, input
- * and close path, the SWIG helper registrations and ShowShape/ZoomAll reach. It draws nothing:
- * every object is an Obj that keeps what its setters were given and hands it back to its
- * getters. Up-casts return their argument, so one handle can reach several delete_* calls;
+ * and close path, the SWIG helper registrations, ShowShape/ZoomAll and ColorTable's colours
+ * reach. It draws nothing: every object is an Obj that keeps what its setters were given and
+ * hands it back to its getters. Up-casts return their argument, so one handle can reach several delete_* calls;
  * handles therefore live until the process ends and delete_* frees nothing.
  */
 #include <stdint.h>
@@ -202,6 +202,11 @@ Obj *API(new_Vector3__SWIG_2)(float x, float y, float z)
 }
 
 Obj *API(new_Vector3__SWIG_1)(float scalar) { return API(new_Vector3__SWIG_2)(scalar, scalar, scalar); }
+Obj *API(new_Vector3__SWIG_0)(void) { return make(); }
+
+void API(Vector3_x_set)(Obj *v, float x) { v->num[0] = x; }
+void API(Vector3_y_set)(Obj *v, float y) { v->num[1] = y; }
+void API(Vector3_z_set)(Obj *v, float z) { v->num[2] = z; }
 
 float API(Vector3_x_get)(Obj *v) { return (float)v->num[0]; }
 float API(Vector3_y_get)(Obj *v) { return (float)v->num[1]; }

@@ -50,5 +50,12 @@ namespace ScientificComputing.Tests.PellaRel
             Assert.Equal(node.GetUuid(), found.GetUuid());
             Assert.Null(control.Viewer);
         }
+
+        // 浓汤/乳脂 (bisque, cream) names Bisque, 0xFFE4C4, as its pair 番茄等 does.
+        [Fact]
+        public void CreamColourIsBisque()
+        {
+            Assert.Equal(ColorTable.ToHex(ColorTable.Bisque), ColorTable.ToHex(ColorTable._浓汤_乳脂));
+        }
     }
 }

@@ -4,8 +4,9 @@
  * library exports only the entry points that RenderControl's load, resize, paint, idle, input
  * and close path, the SWIG helper registrations, ShowShape/ZoomAll and ColorTable's colours
  * reach. It draws nothing: every object is an Obj that keeps what its setters were given and
- * hands it back to its getters. Up-casts return their argument, so one handle can reach several delete_* calls;
- * handles therefore live until the process ends and delete_* frees nothing.
+ * hands it back to its getters. Up-casts return their argument, so one handle can reach
+ * several delete_* calls; handles therefore live until the process ends and delete_* frees
+ * nothing.
  */
 #include <stdint.h>
 #include <stdlib.h>
